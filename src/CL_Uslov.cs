@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DRARARO_Utils;
-using VALLABEX.KZR.OAS.BusinessFacade;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;

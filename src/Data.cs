@@ -8,7 +8,6 @@ using SyroNixCore;
 using DRARARO_Utils;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Layout;
 
 namespace SyroNix
 {
