@@ -658,7 +658,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var table = Table;
             if (table == null) return;
             syncing = true;
-            table.RowCount = rows.Count + (newRow != null ? 1 : 0);
+            table.RowCount = table.ColumnCount == 0 ? 0 : rows.Count + (newRow != null ? 1 : 0);
             syncing = false;
             SyncCurrentCell();
             table.Invalidate();

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraTab and DevExpress.XtraLayout: tab pages and a layout that places each item's control under its caption.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -9,8 +10,11 @@ namespace DevExpress.XtraTab
 {
     public class XtraTabPage : TabPage { }
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
 
         public XtraTabPage SelectedTabPage
         {
@@ -29,8 +33,11 @@ namespace DevExpress.XtraLayout
         public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
     }
 
-    public class BaseLayoutItem
+    public class BaseLayoutItem : ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public string Name { get; set; }
         public string Text { get; set; }
         public string CustomizationFormText { get; set; }
@@ -60,8 +67,11 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>Places each item's control at the item's location, under a caption label of the item's text height.</summary>
-    public class LayoutControl : Panel
+    public class LayoutControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private readonly List<Label> captions = new List<Label>();
         public LayoutControlGroup Root { get; set; }
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();

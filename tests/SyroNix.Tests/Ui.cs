@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SyroNixCore;
+using Xunit;
 
 namespace SyroNix.Tests
 {
@@ -76,6 +79,7 @@ namespace SyroNix.Tests
         {
             answers.Clear();
             Messages.Clear();
+            shownMenus.Clear();
             Run(() => Program.Start(new string[0]).Dispose());
             DBEngine.Execute("TRUNCATE CL_TERMIN, CL_TERMIN_VALUE, CL_SOIL_SUBKIND_ADJ, SOIL_DESCR_ADJ, CL_TEXTURE, CL_TEXTURE_PATTERN, " +
                 "CL_USLOV, CL_NETWORK, ADM_DISTRICT, PREFIKS, CL_SAND_VALUES, CL_NEL_SOIL_VALUES, CL_NEL_SOIL_DEF_VALUES RESTART IDENTITY CASCADE");
@@ -100,7 +104,11 @@ namespace SyroNix.Tests
                     form.DialogResult = DialogResult.Cancel;
                 }
                 else
-                    answers.Dequeue()(form);
+                {
+                    // Posted, so that a dialog the answer opens is answered in its own loop.
+                    Action<Form> handle = answers.Dequeue();
+                    host.BeginInvoke((MethodInvoker)(() => handle(form)));
+                }
                 return;
             }
         }
@@ -121,6 +129,73 @@ namespace SyroNix.Tests
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Clicks a button of the grid's navigator.</summary>
+        public static void Navigator(DevExpress.XtraGrid.GridControl grid, DevExpress.XtraEditors.NavigatorButtonType type)
+        {
+            grid.EmbeddedNavigator.Controls.OfType<Button>().First(b => Equals(b.Tag, type)).PerformClick();
+        }
+
+        /// <summary>Presses the right mouse button over a row of the grid (-1: over the empty area).</summary>
+        public static void RightClick(DevExpress.XtraGrid.GridControl grid, int rowIndex)
+        {
+            DataGridView table = grid.Controls.OfType<DataGridView>().First();
+            Point point = new Point(table.Width - 5, table.Height - 5);
+            if (rowIndex >= 0)
+            {
+                table.FirstDisplayedScrollingRowIndex = rowIndex;
+                Rectangle cell = table.GetCellDisplayRectangle(0, rowIndex, false);
+                point = new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+            }
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Right, 1, point.X, point.Y, 0) });
+        }
+
+        /// <summary>Clicks the item of the open context menu that has the caption.</summary>
+        public static void ClickMenu(string caption)
+        {
+            ToolStripItem item = OpenMenuItem(caption);
+            Assert.True(item != null, "no open menu item " + caption);
+            item.PerformClick();
+        }
+
+        public static ToolStripItem OpenMenuItem(string caption)
+        {
+            foreach (ContextMenuStrip strip in MenuStrips())
+                if (strip.Visible)
+                    foreach (ToolStripItem item in strip.Items)
+                        if (item.Text == caption)
+                            return item;
+            return null;
+        }
+
+        private static IEnumerable<ContextMenuStrip> MenuStrips()
+        {
+            Type menu = typeof(DevExpress.Utils.Menu.DXPopupMenu);
+            foreach (object owner in shownMenus)
+            {
+                var strip = (ContextMenuStrip)menu.GetField("Strip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+                if (strip != null)
+                    yield return strip;
+            }
+        }
+
+        private static readonly List<object> shownMenus = new List<object>();
+
+        /// <summary>Watches a form's row menu, so that ClickMenu finds it once it is shown.</summary>
+        public static void WatchMenu(object menu)
+        {
+            shownMenus.Add(menu);
+        }
+
+        /// <summary>Stores a term of the classifier with its attribute values (code, value, code, value...); returns its id.</summary>
+        public static int AddTerm(int clId, params string[] values)
+        {
+            int id = Convert.ToInt32(DBEngine.Scalar("INSERT INTO CL_TERMIN (CL_ID) VALUES (@p0) RETURNING CLT_ID", clId));
+            for (int i = 0; i < values.Length; i += 2)
+                DBEngine.Execute("INSERT INTO CL_TERMIN_VALUE (CLT_ID, CODE, VAL) VALUES (@p0, @p1, @p2)", id, values[i], values[i + 1]);
+            return id;
         }
     }
 }
