@@ -197,5 +197,27 @@ namespace SyroNix.Tests
                 DBEngine.Execute("INSERT INTO CL_TERMIN_VALUE (CLT_ID, CODE, VAL) VALUES (@p0, @p1, @p2)", id, values[i], values[i + 1]);
             return id;
         }
+
+        /// <summary>A control inside a parent (at any depth) by its name.</summary>
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First();
+        }
+
+        /// <summary>The colours the grid paints in a data row, as the user sees them.</summary>
+        public static HashSet<Color> RowColors(DevExpress.XtraGrid.GridControl grid, int rowIndex)
+        {
+            DataGridView table = grid.Controls.OfType<DataGridView>().First();
+            Rectangle row = table.GetRowDisplayRectangle(rowIndex, true);
+            var colors = new HashSet<Color>();
+            using (var image = new Bitmap(table.Width, table.Height))
+            {
+                table.DrawToBitmap(image, new Rectangle(0, 0, table.Width, table.Height));
+                for (int x = row.Left + table.RowHeadersWidth; x < row.Right; x++)
+                    for (int y = row.Top + 1; y < row.Bottom - 1; y++)
+                        colors.Add(image.GetPixel(x, y));
+            }
+            return colors;
+        }
     }
 }
