@@ -357,7 +357,10 @@ namespace DevExpress.XtraEditors
             combo.ItemHeight = 32;
             combo.Dock = DockStyle.Fill;
             combo.DrawItem += DrawItem;
-            combo.SelectedIndexChanged += (s, e) => SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+            combo.SelectedIndexChanged += (s, e) =>
+            {
+                if (!reloading) SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+            };
             deleteButton.Text = "X";
             deleteButton.Width = 24;
             deleteButton.Dock = DockStyle.Right;
@@ -384,12 +387,16 @@ namespace DevExpress.XtraEditors
             set { combo.SelectedItem = value; }
         }
 
+        private bool reloading;
+
         private void Reload()
         {
+            reloading = true;
             object selected = combo.SelectedItem;
             combo.Items.Clear();
             foreach (var item in Properties.Items) combo.Items.Add(item);
             if (selected != null && combo.Items.Contains(selected)) combo.SelectedItem = selected;
+            reloading = false;
         }
 
         protected override void OnLayout(LayoutEventArgs e)

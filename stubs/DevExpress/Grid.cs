@@ -386,7 +386,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (text.Length == 0) continue;
                 int handle = rows.Count;
                 rows.Add(row);
-                string shownText = GetDisplayText(handle, pair.Key);
+                string shownText = GetRowCellDisplayText(handle, pair.Key);
                 rows.RemoveAt(handle);
                 if (!shownText.StartsWith(text, StringComparison.CurrentCultureIgnoreCase)) return false;
             }
@@ -533,7 +533,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>The text a cell shows: the editor's text for the value, or the value in its display format.</summary>
-        public string GetDisplayText(int rowHandle, GridColumn column)
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             object value = GetRowCellValue(rowHandle, column);
             if (column.ColumnEdit is RepositoryItemImageComboBox || column.ColumnEdit is RepositoryItemGridLookUpEdit)
@@ -553,7 +553,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     try { return Image.FromStream(new MemoryStream((byte[])value)); } catch (ArgumentException) { }
                 return null;
             }
-            return GetDisplayText(rowHandle, column);
+            return GetRowCellDisplayText(rowHandle, column);
         }
 
         private int RowIndexOf(int handle) { return IsNewItemRow(handle) ? rows.Count : handle; }
@@ -564,7 +564,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             var table = Table;
             table.CellValueNeeded += (s, e) =>
             {
-                if (e.ColumnIndex < shown.Count) e.Value = GetCellShownValue(HandleOf(e.RowIndex), shown[e.ColumnIndex]);
+                if (e.ColumnIndex >= shown.Count) return;
+                e.Value = GetCellShownValue(HandleOf(e.RowIndex), shown[e.ColumnIndex]);
+                var combo = table.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+                if (combo != null && !combo.Items.Contains(e.Value)) FillComboItems(combo, shown[e.ColumnIndex].ColumnEdit);
             };
             table.CellValuePushed += TableCellValuePushed;
             table.CurrentCellDirtyStateChanged += (s, e) =>
@@ -719,16 +722,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridViewColumn column;
             var edit = c.ColumnEdit;
             if (edit is RepositoryItemCheckEdit || edit == null && c.ColumnType == typeof(bool)) column = new DataGridViewCheckBoxColumn();
-            else if (edit is RepositoryItemPictureEdit) column = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
+            else if (edit is RepositoryItemPictureEdit)
+            {
+                column = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
+                column.DefaultCellStyle.NullValue = null;
+            }
             else if (edit is RepositoryItemButtonEdit) column = new DataGridViewButtonColumn();
             else if (edit is RepositoryItemImageComboBox || edit is RepositoryItemGridLookUpEdit)
             {
                 var combo = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox };
-                combo.Items.Add("");
-                if (edit is RepositoryItemImageComboBox)
-                    foreach (var item in ((RepositoryItemImageComboBox)edit).Items) combo.Items.Add(item.Description ?? "");
-                else
-                    foreach (var pair in ((RepositoryItemGridLookUpEdit)edit).GetPairs()) combo.Items.Add(pair.Value);
+                FillComboItems(combo, edit);
                 column = combo;
             }
             else
@@ -747,6 +750,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             column.SortMode = DataGridViewColumnSortMode.NotSortable;
             if (c.AppearanceCell.Font != null) column.DefaultCellStyle.Font = c.AppearanceCell.Font;
             return column;
+        }
+
+        /// <summary>The drop-down's texts: the items' descriptions or the lookup's display values.</summary>
+        private static void FillComboItems(DataGridViewComboBoxColumn combo, RepositoryItem edit)
+        {
+            combo.Items.Clear();
+            combo.Items.Add("");
+            if (edit is RepositoryItemImageComboBox)
+                foreach (var item in ((RepositoryItemImageComboBox)edit).Items) combo.Items.Add(item.Description ?? "");
+            else
+                foreach (var pair in ((RepositoryItemGridLookUpEdit)edit).GetPairs()) combo.Items.Add(pair.Value);
         }
 
         private void BuildFilterLine()
@@ -802,7 +816,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     {
                         var cell = new RectangleF(bounds.Left + i * width, y, width, 18);
                         g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
-                        g.DrawString(GetDisplayText(r, shown[i]), font, Brushes.Black, cell);
+                        g.DrawString(GetRowCellDisplayText(r, shown[i]), font, Brushes.Black, cell);
                     }
             }
         }

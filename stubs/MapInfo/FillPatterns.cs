@@ -8,7 +8,7 @@ namespace MapInfo.Styles
     public static class FillPatterns
     {
         public const int First = 1;
-        public const int Last = (int)HatchStyle.Max + 1;
+        public const int Last = (int)HatchStyle.SolidDiamond + 1;
 
         public static bool Exists(int pattern) { return pattern >= First && pattern <= Last; }
 
