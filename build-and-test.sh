@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Installs what SyroNix needs (Mono, Xvfb, PostgreSQL), creates its role, database and schema on the
-# local PostgreSQL (and a test database beside it), builds the program and runs the tests.
+# local PostgreSQL, builds the program and runs the tests. The tests use a database of the same name
+# in a cluster of their own (port 5433), so they never touch the data on the main cluster.
 set -euo pipefail
 cd "$(dirname "$0")"
 export DEBIAN_FRONTEND=noninteractive
@@ -12,12 +13,14 @@ if [ -n "$need" ]; then
     apt-get update -qq
     apt-get install -y -qq $need
 fi
-pg_ctlcluster 15 main start 2>/dev/null || pg_ctlcluster 15 main status >/dev/null
-sql() { su postgres -c "psql -tAc \"$1\""; }
-[ "$(sql "SELECT 1 FROM pg_roles WHERE rolname = 'syronix'")" = 1 ] || sql "CREATE ROLE syronix LOGIN PASSWORD 'syronix'"
-for db in drararo_topo_plans syronix_test; do
-    [ "$(sql "SELECT 1 FROM pg_database WHERE datname = '$db'")" = 1 ] || su postgres -c "createdb -O syronix $db"
-    PGPASSWORD=syronix psql -h localhost -U syronix -d "$db" -q -v ON_ERROR_STOP=1 -f src/SyroNixCore/schema.sql
+pg_lsclusters -h | grep -q '^15 *test ' || pg_createcluster 15 test --port 5433 >/dev/null
+for cluster in main:5432 test:5433; do
+    name=${cluster%:*} port=${cluster#*:}
+    pg_ctlcluster 15 "$name" start 2>/dev/null || pg_ctlcluster 15 "$name" status >/dev/null
+    sql() { su postgres -c "psql -p $port -tAc \"$1\""; }
+    [ "$(sql "SELECT 1 FROM pg_roles WHERE rolname = 'syronix'")" = 1 ] || sql "CREATE ROLE syronix LOGIN PASSWORD 'syronix'"
+    [ "$(sql "SELECT 1 FROM pg_database WHERE datname = 'drararo_topo_plans'")" = 1 ] || su postgres -c "createdb -p $port -O syronix drararo_topo_plans"
+    PGPASSWORD=syronix PGOPTIONS='-c client_min_messages=warning' psql -h localhost -p "$port" -U syronix -d drararo_topo_plans -q -v ON_ERROR_STOP=1 -f src/SyroNixCore/schema.sql
 done
 dotnet build src/SyroNix.csproj -nologo -v q
 xvfb-run -a dotnet test tests/SyroNix.Tests -nologo

@@ -124,9 +124,11 @@ namespace SyroNix
 
 			Grid.BeginUpdate();
 
-			// The record ID is used directly as a row handle, so focus lands on the row whose
-			// position equals the ID value, not on the row holding that ID.
-			int rowIndex = ID;
+			// Focus lands on the row that holds the record ID; without one it stays where it is.
+			int rowIndex = ((DevExpress.XtraGrid.Views.Grid.GridView)Grid.DefaultView).FocusedRowHandle;
+			for (int i = 0; i < ((DevExpress.XtraGrid.Views.Grid.GridView)Grid.DefaultView).RowCount; i++)
+				if (Convert.ToInt32(((DevExpress.XtraGrid.Views.Grid.GridView)Grid.DefaultView).GetRowCellValue(i, "CL_USL_ID")) == ID)
+					rowIndex = i;
 			((DevExpress.XtraGrid.Views.Grid.GridView)Grid.DefaultView).FocusedRowHandle = rowIndex;
 			((DevExpress.XtraGrid.Views.Grid.GridView)Grid.DefaultView).TopRowIndex = rowIndex;
 
@@ -512,6 +514,7 @@ namespace SyroNix
 			this.grUslov.EmbeddedNavigator.ButtonClick += new DevExpress.XtraEditors.NavigatorButtonClickEventHandler(this.grUslov_EmbeddedNavigator_ButtonClick);
 			this.grUslov.Location = new System.Drawing.Point(0, 0);
 			this.grUslov.MainView = this.viewgrUslov;
+			this.grUslov.MenuManager = this.barManager1;
 			this.grUslov.Name = "grUslov";
 			this.grUslov.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
 			this.repositoryItemPictureEdit1,

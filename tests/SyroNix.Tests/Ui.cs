@@ -219,5 +219,13 @@ namespace SyroNix.Tests
             }
             return colors;
         }
+
+        /// <summary>Presses the left mouse button over the grid.</summary>
+        public static void LeftClick(DevExpress.XtraGrid.GridControl grid)
+        {
+            DataGridView table = grid.Controls.OfType<DataGridView>().First();
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, table.Height - 5, 0) });
+        }
     }
 }
