@@ -572,8 +572,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             table.CellValuePushed += TableCellValuePushed;
             table.CurrentCellDirtyStateChanged += (s, e) =>
             {
-                if (!syncing && table.IsCurrentCellDirty && table.CurrentCell.ColumnIndex < shown.Count)
-                    CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(focusedRowHandle, shown[table.CurrentCell.ColumnIndex], table.CurrentCell.EditedFormattedValue));
+                if (syncing || !table.IsCurrentCellDirty || table.CurrentCell.ColumnIndex >= shown.Count) return;
+                CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(focusedRowHandle, shown[table.CurrentCell.ColumnIndex], table.CurrentCell.EditedFormattedValue));
+                // A choice in a drop-down or check box is written at once, as a typed text is when the cell is left.
+                if (table.CurrentCell is DataGridViewComboBoxCell || table.CurrentCell is DataGridViewCheckBoxCell)
+                    table.CommitEdit(DataGridViewDataErrorContexts.Commit);
             };
             table.RowValidating += (s, e) =>
             {
@@ -583,6 +586,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (syncing || table.CurrentCell == null) return;
                 int handle = HandleOf(table.CurrentCell.RowIndex);
+                if (handle != focusedRowHandle && !UpdateCurrentRow())
+                {
+                    SyncCurrentCell();
+                    return;
+                }
                 if (table.CurrentCell.ColumnIndex < shown.Count) focusedColumn = shown[table.CurrentCell.ColumnIndex];
                 if (handle != focusedRowHandle) SetFocus(handle);
             };
