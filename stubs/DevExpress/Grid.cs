@@ -642,7 +642,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 value = DBNull.Value;
             else if (!dataColumn.DataType.IsInstanceOfType(value))
                 try { value = Convert.ChangeType(value, dataColumn.DataType); } catch (Exception) { return; }
-            SetRowCellValue(handle, column, value);
+            if (!Equals(GetRowCellValue(handle, column), value))
+                SetRowCellValue(handle, column, value);
         }
 
         private void TableMouseDown(object sender, MouseEventArgs e)

@@ -119,8 +119,7 @@ namespace SyroNix.Tests
             var add = Ui.Field<SimpleButton>(form, "btnAddPattern");
             Ui.Run(() =>
             {
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(Ui.Find<PictureBox>(list, "pattern9"), new object[] { EventArgs.Empty });
+                Ui.Click(Ui.Find<PictureBox>(list, "pattern9"));
                 Assert.Equal(new[] { 9 }, sample.Patterns);
                 add.PerformClick();
                 add.PerformClick();

@@ -227,5 +227,11 @@ namespace SyroNix.Tests
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, table.Height - 5, 0) });
         }
+
+        /// <summary>Clicks a control that has no button of its own, such as a picture.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
     }
 }
