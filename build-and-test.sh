@@ -22,5 +22,6 @@ for cluster in main:5432 test:5433; do
     [ "$(sql "SELECT 1 FROM pg_database WHERE datname = 'drararo_topo_plans'")" = 1 ] || su postgres -c "createdb -p $port -O syronix drararo_topo_plans"
     PGPASSWORD=syronix PGOPTIONS='-c client_min_messages=warning' psql -h localhost -p "$port" -U syronix -d drararo_topo_plans -q -v ON_ERROR_STOP=1 -f src/SyroNixCore/schema.sql
 done
-dotnet build src/SyroNix.csproj -nologo -v q
-xvfb-run -a dotnet test tests/SyroNix.Tests -nologo
+export MSBUILDDISABLENODEREUSE=1
+dotnet build tests/SyroNix.Tests -nologo -v q
+xvfb-run -a dotnet test tests/SyroNix.Tests -nologo --no-build

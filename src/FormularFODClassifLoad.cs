@@ -36,7 +36,7 @@ namespace SyroNix
             }
             // Stores the folder of the first selected file so the next dialog opens there; files
             // picked in one dialog share that folder.
-            CommonUtils.setUserAppDataRegistryValue("FormularImportPath", ofSelectFile.FileName.Substring(0, ofSelectFile.FileName.LastIndexOf("\\"))); ;
+            CommonUtils.setUserAppDataRegistryValue("FormularImportPath", System.IO.Path.GetDirectoryName(ofSelectFile.FileName)); ;
 
             sFiles = ofSelectFile.FileNames;
 

@@ -57,7 +57,18 @@ namespace DevExpress.XtraGrid
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; (mainView as GridView)?.Bind(); }
+            set
+            {
+                dataSource = value;
+                var binding = value as BindingSource;
+                if (binding != null)
+                    binding.ListChanged += (s, e) =>
+                    {
+                        // A binding source gets its list once its data source and member are set.
+                        if (dataSource == binding && e.ListChangedType == ListChangedType.Reset) (mainView as GridView)?.Bind();
+                    };
+                (mainView as GridView)?.Bind();
+            }
         }
 
         public BaseView MainView
@@ -754,6 +765,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             column.Name = c.Name ?? c.FieldName;
             column.Tag = Signature(c);
             column.Width = c.Width;
+            column.FillWeight = Math.Max(1, c.Width);
             column.MinimumWidth = Math.Max(2, c.MinWidth);
             column.ReadOnly = IsReadOnly(c);
             column.SortMode = DataGridViewColumnSortMode.NotSortable;

@@ -90,6 +90,8 @@ namespace SyroNix.Tests
 
         private static void AnswerOpenDialog()
         {
+            // A dialog that is shown again (a file dialog keeps its form) is a new one to answer.
+            answered.RemoveWhere(form => !form.Visible);
             foreach (Form form in Application.OpenForms)
             {
                 if (!form.Modal || answered.Contains(form))
@@ -107,7 +109,15 @@ namespace SyroNix.Tests
                 {
                     // Posted, so that a dialog the answer opens is answered in its own loop.
                     Action<Form> handle = answers.Dequeue();
-                    host.BeginInvoke((MethodInvoker)(() => handle(form)));
+                    host.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        try { handle(form); }
+                        catch (Exception ex)
+                        {
+                            Messages.Add("ANSWER FAILED " + ex.Message);
+                            form.DialogResult = DialogResult.Cancel;
+                        }
+                    }));
                 }
                 return;
             }
