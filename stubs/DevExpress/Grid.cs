@@ -607,12 +607,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             table.CellFormatting += (s, e) =>
             {
-                if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
+                if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex >= shown.Count) return;
                 var style = new RowStyleEventArgs(e.RowIndex);
                 bool even = e.RowIndex % 2 == 0;
                 if (even ? OptionsView.EnableAppearanceEvenRow : OptionsView.EnableAppearanceOddRow)
                     style.Appearance.BackColor = (even ? Appearance.EvenRow : Appearance.OddRow).BackColor;
                 RowStyle?.Invoke(this, style);
+                CustomDrawCell?.Invoke(this, new RowCellCustomDrawEventArgs { RowHandle = e.RowIndex, Column = shown[e.ColumnIndex] });
                 if (!style.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = e.CellStyle.SelectionForeColor = style.Appearance.ForeColor;
                 if (!style.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = style.Appearance.BackColor;
             };
