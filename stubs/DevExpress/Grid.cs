@@ -187,6 +187,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private string viewCaption;
         private readonly Dictionary<GridColumn, TextBox> filterBoxes = new Dictionary<GridColumn, TextBox>();
         private readonly List<GridColumn> shown = new List<GridColumn>();
+        private RepositoryItemGridLookUpEdit editingLookUp;
 
         public GridView()
         {
@@ -297,7 +298,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
-            var row = GetRowView(rowHandle);
+            return GetCellValue(GetRowView(rowHandle), column);
+        }
+
+        private object GetCellValue(DataRowView row, GridColumn column)
+        {
             if (row == null || column == null) return null;
             if (GetDataColumn(column) != null) return row[column.FieldName];
             if (column.UnboundType == DevExpress.Data.UnboundColumnType.Bound) return null;
@@ -395,11 +400,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 string text = pair.Value.Text;
                 if (text.Length == 0) continue;
-                int handle = rows.Count;
-                rows.Add(row);
-                string shownText = GetRowCellDisplayText(handle, pair.Key);
-                rows.RemoveAt(handle);
-                if (!shownText.StartsWith(text, StringComparison.CurrentCultureIgnoreCase)) return false;
+                if (!GetDisplayText(row, pair.Key).StartsWith(text, StringComparison.CurrentCultureIgnoreCase)) return false;
             }
             return true;
         }
@@ -546,7 +547,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The text a cell shows: the editor's text for the value, or the value in its display format.</summary>
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
-            object value = GetRowCellValue(rowHandle, column);
+            return GetDisplayText(GetRowView(rowHandle), column);
+        }
+
+        private string GetDisplayText(DataRowView row, GridColumn column)
+        {
+            object value = GetCellValue(row, column);
             if (column.ColumnEdit is RepositoryItemImageComboBox || column.ColumnEdit is RepositoryItemGridLookUpEdit)
                 return column.ColumnEdit.GetDisplayText(value);
             return column.DisplayFormat.Format(value);
@@ -630,6 +636,16 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (edit != null) edit.RaiseButtonClick(this, edit.Buttons.Count > 0 ? edit.Buttons[0] : new DevExpress.XtraEditors.Controls.EditorButton());
             };
             table.DataError += (s, e) => { e.ThrowException = false; };
+            table.EditingControlShowing += (s, e) =>
+            {
+                var combo = e.Control as ComboBox;
+                if (combo == null) return;
+                int index = table.CurrentCellAddress.X;
+                editingLookUp = index >= 0 && index < shown.Count ? shown[index].ColumnEdit as RepositoryItemGridLookUpEdit : null;
+                combo.DrawMode = editingLookUp == null ? DrawMode.Normal : DrawMode.OwnerDrawFixed;
+                combo.DrawItem -= DrawLookUpItem;
+                if (editingLookUp != null) combo.DrawItem += DrawLookUpItem;
+            };
             table.MouseDown += TableMouseDown;
             table.LostFocus += (s, e) => LostFocus?.Invoke(this, e);
             GridControl.EmbeddedNavigator.DefaultAction += NavigatorDefault;
@@ -772,6 +788,25 @@ namespace DevExpress.XtraGrid.Views.Grid
             column.SortMode = DataGridViewColumnSortMode.NotSortable;
             if (c.AppearanceCell.Font != null) column.DefaultCellStyle.Font = c.AppearanceCell.Font;
             return column;
+        }
+
+        /// <summary>Draws a lookup's drop-down row with the texts of its view's visible columns.</summary>
+        private void DrawLookUpItem(object sender, DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            var lookup = editingLookUp;
+            var source = lookup.DataSource as DataTable;
+            if (e.Index > 0 && source != null && e.Index - 1 < source.Rows.Count)
+            {
+                DataRow row = source.Rows[e.Index - 1];
+                var texts = new List<string>();
+                var columns = new List<GridColumn>(lookup.View.Columns);
+                columns.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex));
+                foreach (GridColumn column in columns)
+                    if (column.Visible && source.Columns.Contains(column.FieldName))
+                        texts.Add(column.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(row[column.FieldName]) : row[column.FieldName].ToString());
+                TextRenderer.DrawText(e.Graphics, string.Join("  |  ", texts), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left);
+            }
         }
 
         /// <summary>The drop-down's texts: the items' descriptions or the lookup's display values.</summary>
