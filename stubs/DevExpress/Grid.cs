@@ -645,6 +645,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 combo.DrawMode = editingLookUp == null ? DrawMode.Normal : DrawMode.OwnerDrawFixed;
                 combo.DrawItem -= DrawLookUpItem;
                 if (editingLookUp != null) combo.DrawItem += DrawLookUpItem;
+                combo.DropDownWidth = editingLookUp == null ? combo.Width : Math.Max(combo.Width, 300);
             };
             table.MouseDown += TableMouseDown;
             table.LostFocus += (s, e) => LostFocus?.Invoke(this, e);
