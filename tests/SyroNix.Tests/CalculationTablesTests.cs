@@ -155,7 +155,7 @@ namespace SyroNix.Tests
                 Assert.True(picture.Visible);
                 Assert.EndsWith("Diagrams/E4.png", picture.Image.Tag.ToString());
 
-                // The machine has no image viewer (no xdg-open), so the form's warning is shown.
+                // Mono cannot open a picture file through the shell, so the form's warning is shown.
                 Ui.Click(picture);
                 Assert.Equal("Внимание!: Не найдено программы для просмотра изображений.", Ui.Messages.Single());
                 form.Close();
