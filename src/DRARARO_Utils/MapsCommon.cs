@@ -15,7 +15,7 @@ namespace DRARARO_Utils
         /// <summary>
         /// Pattern numbers of a comma-separated list such as "5,12"; what is not a number is left out.
         /// </summary>
-        public static List<int> ParsePatterns(string patternList)
+        private static List<int> ParsePatterns(string patternList)
         {
             var patterns = new List<int>();
             foreach (string part in patternList.Split(','))

@@ -20,11 +20,10 @@ namespace SyroNixCore
             this.viewLog = viewLog;
         }
 
-        public dsDataLoadLog.dtDataLoadLogRow Add(dsDataLoadLog.dtDataLoadLogRow row)
+        public void Add(dsDataLoadLog.dtDataLoadLogRow row)
         {
             dsLog.dtDataLoadLog.Rows.Add(row);
             Show();
-            return row;
         }
 
         public dsDataLoadLog.dtDataLoadLogRow NewRow()

@@ -17,7 +17,7 @@ namespace SyroNixCore
         /// <summary>
         /// The attribute elements of a classifier structure (a run of sibling elements).
         /// </summary>
-        public static XmlNodeList GetAttributes(string xml)
+        private static XmlNodeList GetAttributes(string xml)
         {
             XmlDocument document = new XmlDocument();
             document.LoadXml("<attrs>" + xml + "</attrs>");

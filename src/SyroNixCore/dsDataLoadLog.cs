@@ -27,8 +27,6 @@ namespace SyroNixCore
                 Columns.Add("DTEnd", typeof(DateTime));
             }
 
-            public dtDataLoadLogRow this[int index] => (dtDataLoadLogRow)Rows[index];
-
             public dtDataLoadLogRow NewdtDataLoadLogRow() { return (dtDataLoadLogRow)NewRow(); }
 
             protected override Type GetRowType() { return typeof(dtDataLoadLogRow); }

@@ -57,15 +57,14 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public event ButtonPressedEventHandler ButtonClick;
-        public event EventHandler Changed;
 
         public void RaiseButtonClick(object sender, EditorButton button)
         {
             ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(button));
         }
 
-        public virtual void BeginUpdate() { }
-        public virtual void EndUpdate() { Changed?.Invoke(this, EventArgs.Empty); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
         public void BeginInit() { }
         public void EndInit() { }
 

@@ -120,10 +120,8 @@ namespace DevExpress.XtraGrid
             Form preview;
             try
             {
-                document.PrinterSettings.PrinterName.ToString();
-                var dialog = new PrintPreviewDialog { Document = document, Width = 800, Height = 600 };
-                preview = dialog;
                 if (PrinterSettings.InstalledPrinters.Count == 0) throw new InvalidPrinterException(document.PrinterSettings);
+                preview = new PrintPreviewDialog { Document = document, Width = 800, Height = 600 };
             }
             catch (Exception)
             {
