@@ -101,7 +101,9 @@ namespace SyroNix
                     DBHelper.RenameAdj(oldAdjId, form.NewAdjId, form.DeleteOldAdj);
 
                     // After the rename, focus goes to the row whose name matches the new name. If
-                    // no row matches, focus goes to the last row.
+                    // no row matches, focus goes to the last row. The list is reloaded first, so
+                    // the search runs over the rows as they stand after the rename.
+                    RefreshData(0);
                     int rowIndex = 0;
                     for (int i = 0; i < viewAdj.RowCount; i++)
                     {

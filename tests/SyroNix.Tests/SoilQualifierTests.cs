@@ -70,8 +70,8 @@ namespace SyroNix.Tests
         [Fact]
         public void ReplacedQualifierMovesToTheNewOneInEverySoilDescription()
         {
-            int target = AddQualifier("плотный");
             int old = AddQualifier("уплотнённый");
+            int target = AddQualifier("плотный");
             AddQualifier("рыхлый");
             DBEngine.Execute("INSERT INTO SOIL_DESCR_ADJ (SD_ID, SSA_ID) VALUES (1, @p0), (2, @p0), (2, @p1)", old, target);
             Form form = Ui.Open("CL_Soil_Subkind_Adj");
@@ -89,7 +89,7 @@ namespace SyroNix.Tests
             Ui.Answer(DialogResult.No);
             Ui.Run(() =>
             {
-                Ui.RightClick(grid, 1);
+                Ui.RightClick(grid, 0);
                 Ui.ClickMenu("изменить строку");
                 Assert.Equal(new[] { "плотный", "рыхлый" }, listed);
                 Assert.StartsWith("Внимание!: Существуют описания грунтов", Ui.Messages.Single());
@@ -103,7 +103,7 @@ namespace SyroNix.Tests
             Ui.Answer(DialogResult.Yes);
             Ui.Run(() =>
             {
-                Ui.RightClick(grid, 1);
+                Ui.RightClick(grid, 0);
                 Ui.ClickMenu("изменить строку");
                 Assert.Equal(new[] { "1:" + target, "2:" + target }, DBEngine.GetTable("SELECT SD_ID, SSA_ID FROM SOIL_DESCR_ADJ ORDER BY SD_ID").Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1]));
                 Assert.Equal("D", DBEngine.Scalar("SELECT STATUS FROM CL_SOIL_SUBKIND_ADJ WHERE SSA_ID = @p0", old));
