@@ -679,7 +679,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.Button != MouseButtons.Right) return;
             var hit = Table.HitTest(e.X, e.Y);
             var info = new GridHitInfo();
-            var args = new PopupMenuShowingEventArgs { HitInfo = info, Point = e.Location, MenuType = GridMenuType.User };
+            var args = new PopupMenuShowingEventArgs { HitInfo = info, Point = new Point(e.X + Table.Left, e.Y + Table.Top), MenuType = GridMenuType.User };
             if (hit.ColumnIndex >= 0 && hit.ColumnIndex < shown.Count) info.Column = shown[hit.ColumnIndex];
             if (hit.Type == DataGridViewHitTestType.ColumnHeader)
                 args.MenuType = GridMenuType.Column;
