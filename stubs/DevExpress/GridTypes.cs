@@ -200,7 +200,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; internal set; }
         public int ListSourceRowIndex { get; internal set; }
         public object Value { get; set; }
-        public bool IsGetData => true;
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 
@@ -208,8 +207,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public int RowHandle { get; internal set; }
         public GridColumn Column { get; internal set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool Handled { get; set; }
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 }
@@ -308,8 +305,7 @@ namespace DevExpress.XtraGrid.Menu
 {
     public class GridViewMenu : DevExpress.Utils.Menu.DXPopupMenu
     {
-        public GridViewMenu(GridView view) { View = view; }
-        public GridView View { get; }
+        public GridViewMenu(GridView view) { }
     }
 }
 

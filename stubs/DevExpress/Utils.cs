@@ -19,7 +19,6 @@ namespace DevExpress.Utils
         public bool UseTextOptions { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseFont { get; set; }
-        public bool UseForeColor { get; set; }
     }
 
     public class TextOptions
