@@ -646,6 +646,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 combo.DropDownWidth = editingLookUp == null ? combo.Width : Math.Max(combo.Width, 300);
             };
             table.MouseDown += TableMouseDown;
+            table.ColumnWidthChanged += (s, e) =>
+            {
+                var panel = GridControl.FilterPanel;
+                if (e.Column.Index < panel.Controls.Count) panel.Controls[e.Column.Index].Width = e.Column.Width;
+            };
             table.LostFocus += (s, e) => LostFocus?.Invoke(this, e);
             GridControl.EmbeddedNavigator.DefaultAction += NavigatorDefault;
             LayoutChanged();
@@ -838,10 +843,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 filterBoxes[shown[i]] = box;
                 panel.Controls.Add(box);
             }
-            Table.ColumnWidthChanged += (s, e) =>
-            {
-                if (e.Column.Index < panel.Controls.Count) panel.Controls[e.Column.Index].Width = e.Column.Width;
-            };
         }
 
         /// <summary>Draws the caption, the visible columns' headers and the rows as shown, for printing.</summary>

@@ -41,6 +41,8 @@ namespace SyroNix.Tests
             thread.Start();
             ready.WaitOne();
             host = created;
+            // The program's start reads the connection string (the test configuration's) once.
+            Run(() => Program.Start(new string[0]).Dispose());
         }
 
         public static void Run(Action action)
@@ -80,13 +82,10 @@ namespace SyroNix.Tests
             answers.Clear();
             Messages.Clear();
             shownMenus.Clear();
-            Run(() => Program.Start(new string[0]).Dispose());
             DBEngine.Execute("TRUNCATE CL_TERMIN, CL_TERMIN_VALUE, CL_SOIL_SUBKIND_ADJ, SOIL_DESCR_ADJ, CL_TEXTURE, CL_TEXTURE_PATTERN, " +
                 "CL_USLOV, CL_NETWORK, ADM_DISTRICT, PREFIKS, CL_SAND_VALUES, CL_NEL_SOIL_VALUES, CL_NEL_SOIL_DEF_VALUES RESTART IDENTITY CASCADE");
             DBEngine.Execute("DELETE FROM CLASSIFIERS WHERE CL_ID NOT IN (1, 10, 11, 12, 13, 14, 15)");
         }
-
-        public static int Pending => answers.Count;
 
         private static void AnswerOpenDialog()
         {
