@@ -23,7 +23,7 @@ namespace DevExpress.XtraGrid
         public const int NewItemRowHandle = -2147483647;
         public const int InvalidRowHandle = -2147483648;
 
-        internal readonly DataGridView Table = new DataGridView();
+        internal readonly GridTable Table = new GridTable();
         internal readonly Label CaptionLabel = new Label();
         internal readonly FlowLayoutPanel FilterPanel = new FlowLayoutPanel();
         private object dataSource;
@@ -40,6 +40,8 @@ namespace DevExpress.XtraGrid
             Table.SelectionMode = DataGridViewSelectionMode.CellSelect;
             Table.MultiSelect = false;
             Table.BackgroundColor = SystemColors.Window;
+            // A binding context of its own: one made on first use (a drop-down's items) would rebind the table and move its current cell.
+            Table.BindingContext = new BindingContext();
             CaptionLabel.Dock = DockStyle.Top;
             CaptionLabel.TextAlign = ContentAlignment.MiddleCenter;
             CaptionLabel.Visible = false;
@@ -116,7 +118,9 @@ namespace DevExpress.XtraGrid
             var view = mainView as GridView;
             if (view == null) return;
             var document = new PrintDocument();
-            document.PrintPage += (s, e) => view.DrawPage(e.Graphics, e.MarginBounds);
+            int next = 0;
+            document.BeginPrint += (s, e) => next = 0;
+            document.PrintPage += (s, e) => e.HasMorePages = view.DrawPage(e.Graphics, e.MarginBounds, ref next);
             Form preview;
             try
             {
@@ -125,21 +129,38 @@ namespace DevExpress.XtraGrid
             }
             catch (Exception)
             {
-                // No printer to preview on: show the rendered page itself.
-                var page = new Bitmap(827, 1169);
-                using (var g = Graphics.FromImage(page))
+                // No printer to preview on: show the rendered pages themselves, one under another.
+                preview = new Form { Text = "Предварительный просмотр", Width = 880, Height = 700 };
+                var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+                for (bool more = true; more; )
                 {
-                    g.Clear(Color.White);
-                    view.DrawPage(g, new Rectangle(40, 40, 747, 1089));
+                    var page = new Bitmap(827, 1169);
+                    using (var g = Graphics.FromImage(page))
+                    {
+                        g.Clear(Color.White);
+                        more = view.DrawPage(g, new Rectangle(40, 40, 747, 1089), ref next);
+                    }
+                    pages.Controls.Add(new PictureBox { Image = page, Size = page.Size });
                 }
-                preview = new Form { Text = "Предварительный просмотр", Width = 860, Height = 700 };
-                preview.Controls.Add(new PictureBox { Image = page, Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom });
+                preview.Controls.Add(pages);
             }
             preview.Show(FindForm());
         }
 
         public void BeginInit() { }
         public void EndInit() { (mainView as GridView)?.LayoutChanged(); }
+    }
+
+    /// <summary>The grid's table: a right click only asks the view for its menu, and moves no cell and starts no edit.</summary>
+    internal class GridTable : DataGridView
+    {
+        internal event MouseEventHandler RightMouseDown;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right) RightMouseDown?.Invoke(this, e);
+            else base.OnMouseDown(e);
+        }
     }
 }
 
@@ -177,6 +198,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private readonly List<DataRowView> rows = new List<DataRowView>();
         private DataRowView newRow;
         private DataRowView editedRow;
+        private DataRow keptRow; // shown whatever the filter, until the filter changes
         private int focusedRowHandle = GridControl.InvalidRowHandle;
         private GridColumn focusedColumn;
         private bool posting;
@@ -347,6 +369,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void Bind()
         {
+            // An edit left open belongs to the rows being replaced: it is dropped, not written.
+            if (Table != null && Table.IsCurrentCellInEditMode) Table.CancelEdit();
             if (newRow != null) newRow.CancelEdit();
             if (editedRow != null) editedRow.CancelEdit();
             newRow = null;
@@ -394,6 +418,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private bool PassesFilter(DataRowView row)
         {
+            if (row.Row == keptRow) return true;
             foreach (var pair in filterBoxes)
             {
                 string text = pair.Value.Text;
@@ -486,6 +511,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 posting = false;
             }
             if (version != bindVersion) return true;
+            // A row the handler wrote into stays shown, whatever the filter, so that this edit of it is posted too.
+            if (echoed) keptRow = row.Row;
             RefreshRows();
             // A value the handler wrote into the new row, and left unsaved, is one more edit of that row.
             if (echoed && row.Row.RowState != DataRowState.Unchanged && row.Row.RowState != DataRowState.Detached)
@@ -581,8 +608,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (e.ColumnIndex >= shown.Count) return;
                 e.Value = GetCellShownValue(HandleOf(e.RowIndex), shown[e.ColumnIndex]);
-                var combo = table.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
-                if (combo != null && !combo.Items.Contains(e.Value)) FillComboItems(combo, shown[e.ColumnIndex].ColumnEdit);
+            };
+            table.CellBeginEdit += (s, e) =>
+            {
+                // A drop-down lists its editor's items as they are when it is opened.
+                var cell = table.CurrentCell as DataGridViewComboBoxCell;
+                if (cell != null && e.ColumnIndex < shown.Count) FillComboItems(cell.Items, shown[e.ColumnIndex].ColumnEdit);
             };
             table.CellValuePushed += TableCellValuePushed;
             table.CurrentCellDirtyStateChanged += (s, e) =>
@@ -636,6 +667,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             table.DataError += (s, e) => { e.ThrowException = false; };
             table.EditingControlShowing += (s, e) =>
             {
+                var text = table.CurrentCell.OwningColumn as DataGridViewTextBoxColumn;
+                if (text != null && e.Control is TextBox) ((TextBox)e.Control).MaxLength = text.MaxInputLength;
                 var combo = e.Control as ComboBox;
                 if (combo == null) return;
                 int index = table.CurrentCellAddress.X;
@@ -646,6 +679,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 combo.DropDownWidth = editingLookUp == null ? combo.Width : Math.Max(combo.Width, 300);
             };
             table.MouseDown += TableMouseDown;
+            GridControl.Table.RightMouseDown += TableMouseDown;
             table.ColumnWidthChanged += (s, e) =>
             {
                 var panel = GridControl.FilterPanel;
@@ -771,9 +805,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             else if (edit is RepositoryItemButtonEdit) column = new DataGridViewButtonColumn();
             else if (edit is RepositoryItemImageComboBox || edit is RepositoryItemGridLookUpEdit)
             {
-                var combo = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox };
-                FillComboItems(combo, edit);
-                column = combo;
+                column = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox };
             }
             else
             {
@@ -800,9 +832,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             e.DrawBackground();
             var lookup = editingLookUp;
             var source = lookup.DataSource as DataTable;
-            if (e.Index > 0 && source != null && e.Index - 1 < source.Rows.Count)
+            if (e.Index >= 0 && source != null && e.Index < source.Rows.Count && source.Rows[e.Index][lookup.ValueMember] != DBNull.Value)
             {
-                DataRow row = source.Rows[e.Index - 1];
+                DataRow row = source.Rows[e.Index];
                 var texts = new List<string>();
                 var columns = new List<GridColumn>(lookup.View.Columns);
                 columns.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex));
@@ -814,14 +846,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>The drop-down's texts: the items' descriptions or the lookup's display values.</summary>
-        private static void FillComboItems(DataGridViewComboBoxColumn combo, RepositoryItem edit)
+        private static void FillComboItems(System.Collections.IList items, RepositoryItem edit)
         {
-            combo.Items.Clear();
-            combo.Items.Add("");
+            items.Clear();
             if (edit is RepositoryItemImageComboBox)
-                foreach (var item in ((RepositoryItemImageComboBox)edit).Items) combo.Items.Add(item.Description ?? "");
+                foreach (var item in ((RepositoryItemImageComboBox)edit).Items) items.Add(item.Description ?? "");
             else
-                foreach (var pair in ((RepositoryItemGridLookUpEdit)edit).GetPairs()) combo.Items.Add(pair.Value);
+                foreach (var pair in ((RepositoryItemGridLookUpEdit)edit).GetPairs()) items.Add(pair.Value);
         }
 
         private void BuildFilterLine()
@@ -839,17 +870,32 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var box = new TextBox { Width = Table.Columns[i].Width, Margin = Padding.Empty, Name = "filter" + shown[i].FieldName };
                 string text;
                 if (old.TryGetValue(shown[i], out text)) box.Text = text;
-                box.TextChanged += (s, e) => { RefreshRows(); SetFocus(rows.Count > 0 ? 0 : GridControl.InvalidRowHandle); };
+                box.TextChanged += (s, e) => { keptRow = null; RefreshRows(); SetFocus(rows.Count > 0 ? 0 : GridControl.InvalidRowHandle); };
                 filterBoxes[shown[i]] = box;
                 panel.Controls.Add(box);
             }
         }
 
-        /// <summary>Draws the caption, the visible columns' headers and the rows as shown, for printing.</summary>
-        internal void DrawPage(Graphics g, Rectangle bounds)
+        /// <summary>
+        /// Draws a page for printing: the caption, the visible columns' headers in proportion to their widths
+        /// and, from row first on, the rows as shown that fit, each cell on one line in a font small enough
+        /// for the longest text of its column. Returns whether rows are left for another page.
+        /// </summary>
+        internal bool DrawPage(Graphics g, Rectangle bounds, ref int first)
         {
-            using (var font = new Font(FontFamily.GenericSansSerif, 8))
-            using (var bold = new Font(font, FontStyle.Bold))
+            if (shown.Count == 0) return false;
+            var left = new float[shown.Count + 1];
+            float total = 0;
+            foreach (DataGridViewColumn column in Table.Columns) total += column.Width;
+            for (int i = 0; i < shown.Count; i++) left[i + 1] = left[i] + bounds.Width * Table.Columns[i].Width / total;
+            float size = 8;
+            using (var font = new Font(FontFamily.GenericSansSerif, size))
+                for (int r = 0; r < rows.Count; r++)
+                    for (int i = 0; i < shown.Count; i++)
+                        size = Math.Min(size, 8 * (left[i + 1] - left[i] - 2) / (g.MeasureString(GetRowCellDisplayText(r, shown[i]), font).Width + 1));
+            using (var font = new Font(FontFamily.GenericSansSerif, Math.Max(size, 4)))
+            using (var bold = new Font(FontFamily.GenericSansSerif, 8, FontStyle.Bold))
+            using (var line = new StringFormat(StringFormatFlags.NoWrap))
             {
                 float y = bounds.Top;
                 if (!string.IsNullOrEmpty(viewCaption))
@@ -857,24 +903,24 @@ namespace DevExpress.XtraGrid.Views.Grid
                     g.DrawString(viewCaption, bold, Brushes.Black, bounds.Left, y);
                     y += 24;
                 }
-                if (shown.Count == 0) return;
-                float width = (float)bounds.Width / shown.Count;
                 float header = ColumnPanelRowHeight > 0 ? ColumnPanelRowHeight : 20;
                 for (int i = 0; i < shown.Count; i++)
                 {
-                    var cell = new RectangleF(bounds.Left + i * width, y, width, header);
+                    var cell = new RectangleF(bounds.Left + left[i], y, left[i + 1] - left[i], header);
                     g.FillRectangle(Brushes.LightGray, cell);
                     g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
                     g.DrawString(shown[i].Caption, bold, Brushes.Black, cell);
                 }
                 y += header;
-                for (int r = 0; r < rows.Count && y < bounds.Bottom; r++, y += 18)
+                float height = font.GetHeight(g) + 4;
+                for (; first < rows.Count && y + height <= bounds.Bottom; first++, y += height)
                     for (int i = 0; i < shown.Count; i++)
                     {
-                        var cell = new RectangleF(bounds.Left + i * width, y, width, 18);
+                        var cell = new RectangleF(bounds.Left + left[i], y, left[i + 1] - left[i], height);
                         g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
-                        g.DrawString(GetRowCellDisplayText(r, shown[i]), font, Brushes.Black, cell);
+                        g.DrawString(GetRowCellDisplayText(first, shown[i]), font, Brushes.Black, cell, line);
                     }
+                return first < rows.Count;
             }
         }
 

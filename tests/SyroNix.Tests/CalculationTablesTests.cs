@@ -54,6 +54,17 @@ namespace SyroNix.Tests
         }
 
         [Fact]
+        public void ACellTakesNoMoreCharactersThanItsColumnAllows()
+        {
+            Ui.Run(() =>
+            {
+                var box = (TextBox)Ui.Edit(Ui.Field<GridControl>(form, "grdSandValues"), "Обозначения характеристик грунтов");
+                Assert.Equal(1, box.MaxLength);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void SandRowIsCheckedAndStoredOrPutBack()
         {
             var view = View("viewSandValues");

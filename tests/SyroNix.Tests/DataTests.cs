@@ -251,15 +251,17 @@ namespace SyroNix.Tests
         }
 
         [Fact]
-        public void PrintOpensThePreviewOfTheTerms()
+        public void PrintPreviewShowsTheTermsOnAsManyPagesAsTheyNeed()
         {
-            Ui.AddTerm(10, "name", "Нивелирная");
+            for (int i = 0; i < 80; i++)
+                Ui.AddTerm(10, "name", "Нивелирная " + i);
             Open(10);
             Ui.Run(() =>
             {
                 int before = Application.OpenForms.Count;
                 Ui.Field<SimpleButton>(form, "btnPrint").PerformClick();
                 Assert.Equal(before + 1, Application.OpenForms.Count);
+                Assert.Equal(2, Application.OpenForms[before].Controls[0].Controls.Count);
                 Application.OpenForms[before].Close();
                 form.Close();
             });

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -89,6 +90,47 @@ namespace SyroNix.Tests
                 view.SetFocusedRowCellValue("GN_CLASS", rank);
                 view.UpdateCurrentRow();
                 Assert.Equal(rank, Convert.ToInt32(DBEngine.Scalar("SELECT GN_CLASS FROM CL_NETWORK WHERE ID = @p0", id)));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void FirstNetworkIsPickedFromTheDropDowns()
+        {
+            Open();
+            Ui.Run(() =>
+            {
+                Ui.Navigator(grid, NavigatorButtonType.Append);
+                Assert.Equal(new[] { "Плановая" }, Ui.DropDown(grid, "Тип", "Плановая"));
+                Assert.Equal(new[] { "", "2 разряд" }, Ui.DropDown(grid, "Разряд", "2 разряд"));
+                Assert.Equal("СК-42", Ui.DropDown(grid, "Система координат", "СК-95")[0]);
+                Ui.Edit(grid, "Наименование").Text = "Опорная сеть";
+                Ui.Navigator(grid, NavigatorButtonType.EndEdit);
+                Assert.Equal(1L, DBEngine.Scalar("SELECT COUNT(*) FROM CL_NETWORK WHERE GN_NAME = 'Опорная сеть' AND GN_TYPE = @p0 AND GN_RANK = @p1 AND CL_CS_ID = 2", type, rank));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void RowMenuStartsNoEditAndADeleteDropsAnOpenOne()
+        {
+            AddNetwork("Первая");
+            AddNetwork("Вторая");
+            Open();
+            Ui.Run(() =>
+            {
+                DataGridView table = grid.Controls.OfType<DataGridView>().First();
+                Ui.RightClick(grid, 0);
+                Assert.False(table.IsCurrentCellInEditMode);
+
+                Ui.Edit(grid, "Примечание").Text = "Набрано в удаляемой";
+                Ui.Answer(DialogResult.Yes);
+                Ui.RightClick(grid, 0);
+                Ui.ClickMenu("удалить строку");
+                Ui.LeftClick(grid);
+                view.UpdateCurrentRow();
+                Assert.Equal(1L, DBEngine.Scalar("SELECT COUNT(*) FROM CL_NETWORK WHERE GN_NAME = 'Вторая' AND GN_NOTE IS NULL"));
+                Assert.Equal(1L, DBEngine.Scalar("SELECT COUNT(*) FROM CL_NETWORK"));
                 form.Close();
             });
         }

@@ -146,6 +146,25 @@ namespace SyroNix.Tests
             grid.EmbeddedNavigator.Controls.OfType<Button>().First(b => Equals(b.Tag, type)).PerformClick();
         }
 
+        /// <summary>Starts editing the focused row's cell in the column with the caption; returns the editor.</summary>
+        public static Control Edit(DevExpress.XtraGrid.GridControl grid, string caption)
+        {
+            DataGridView table = grid.Controls.OfType<DataGridView>().First();
+            table.CurrentCell = table[table.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == caption).Index, table.CurrentCell.RowIndex];
+            table.BeginEdit(true);
+            return table.EditingControl;
+        }
+
+        /// <summary>Opens the drop-down of the focused row's cell in the column with the caption and returns its
+        /// texts; picks the one given.</summary>
+        public static string[] DropDown(DevExpress.XtraGrid.GridControl grid, string caption, string pick = null)
+        {
+            var combo = (ComboBox)Edit(grid, caption);
+            if (pick != null)
+                combo.SelectedItem = pick;
+            return combo.Items.Cast<object>().Select(item => item.ToString()).ToArray();
+        }
+
         /// <summary>Presses the right mouse button over a row of the grid (-1: over the empty area).</summary>
         public static void RightClick(DevExpress.XtraGrid.GridControl grid, int rowIndex)
         {
