@@ -235,13 +235,13 @@ namespace SyroNix
                     viewTermins.CancelUpdateCurrentRow();
                     return;
                 }
-                // Only a freshly added row takes the id returned by the save. It is written to the
-                // last row, so the just-added row must sort last. Setting IsNewRow first arms the
-                // check at the top of this handler for the update this write causes.
+                // Only a freshly added row takes the id returned by the save, and it is written to
+                // the saved row itself. Setting IsNewRow first arms the check at the top of this
+                // handler for the update this write causes.
                 if (viewTermins.IsNewItemRow(e.RowHandle) == true)
                 {
                     IsNewRow = true;
-                    viewTermins.GetDataRow(viewTermins.RowCount - 1)["CLT_ID"] = newID;
+                    ((System.Data.DataRowView)e.Row).Row["CLT_ID"] = newID;
                 }
             }
             else

@@ -269,7 +269,9 @@ namespace SyroNixCore
 
         public static void DeleteNetWork(DataRow row)
         {
-            DBEngine.Execute("DELETE FROM CL_NETWORK WHERE ID = @p0", Convert.ToInt32(row["ID"]));
+            // A new row that was never saved has no ID and nothing stored.
+            if (row["ID"] != DBNull.Value)
+                DBEngine.Execute("DELETE FROM CL_NETWORK WHERE ID = @p0", Convert.ToInt32(row["ID"]));
         }
 
         public static DataTable GetCoordsNetWork()
@@ -313,17 +315,21 @@ namespace SyroNixCore
 
         public static void Delete_Sand_Values(string id)
         {
-            DBEngine.Execute("DELETE FROM CL_SAND_VALUES WHERE SV_ID = @p0", Convert.ToInt32(id));
+            // A new row that was never saved has no key and nothing stored; so in the two below.
+            if (id.Length > 0)
+                DBEngine.Execute("DELETE FROM CL_SAND_VALUES WHERE SV_ID = @p0", Convert.ToInt32(id));
         }
 
         public static void Delete_Nel_Soil_Values(string id)
         {
-            DBEngine.Execute("DELETE FROM CL_NEL_SOIL_VALUES WHERE NSV_ID = @p0", Convert.ToInt32(id));
+            if (id.Length > 0)
+                DBEngine.Execute("DELETE FROM CL_NEL_SOIL_VALUES WHERE NSV_ID = @p0", Convert.ToInt32(id));
         }
 
         public static void Delete_Nel_Soil_Def_Values(string id)
         {
-            DBEngine.Execute("DELETE FROM CL_NEL_SOIL_DEF_VALUES WHERE NSV_DEF_ID = @p0", Convert.ToInt32(id));
+            if (id.Length > 0)
+                DBEngine.Execute("DELETE FROM CL_NEL_SOIL_DEF_VALUES WHERE NSV_DEF_ID = @p0", Convert.ToInt32(id));
         }
 
         #endregion

@@ -144,7 +144,7 @@ namespace SyroNixCore
 
         /// <summary>
         /// Updates the soil classifiers from a FOD file: each child of the root FOD names a table and holds
-        /// ROW elements whose attributes are column values. A row whose name exists updates that record,
+        /// ROW elements whose attributes are column values. A row whose name exists, in any case, updates that record,
         /// another is inserted. Each table is one step of the import's protocol; a file that is not a FOD
         /// is logged as an error and gives false.
         /// </summary>
@@ -200,7 +200,7 @@ namespace SyroNixCore
                     values.Add(Convert.ChangeType(attribute.Value, type, CultureInfo.InvariantCulture));
             }
             object keyValue = values[names.IndexOf(key)];
-            object id = DBEngine.Scalar("SELECT MIN(" + schema.Columns[0].ColumnName + ") FROM " + table + " WHERE STATUS <> 'D' AND " + key + " = @p0", keyValue);
+            object id = DBEngine.Scalar("SELECT MIN(" + schema.Columns[0].ColumnName + ") FROM " + table + " WHERE STATUS <> 'D' AND lower(" + key + ") = lower(@p0)", keyValue);
             using (Npgsql.NpgsqlConnection connection = DBEngine.GetConnection())
             {
                 if (id != DBNull.Value)

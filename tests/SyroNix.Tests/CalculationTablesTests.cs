@@ -65,6 +65,22 @@ namespace SyroNix.Tests
         }
 
         [Fact]
+        public void DeletingANewUnsavedRowOnlyDropsIt()
+        {
+            var view = View("viewSandValues");
+            var grid = Ui.Field<GridControl>(form, "grdSandValues");
+            Ui.Run(() =>
+            {
+                Ui.Answer(DialogResult.Yes);
+                Ui.Navigator(grid, NavigatorButtonType.Append);
+                Ui.Navigator(grid, NavigatorButtonType.Remove);
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal(1L, DBEngine.Scalar("SELECT COUNT(*) FROM CL_SAND_VALUES"));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void SandRowIsCheckedAndStoredOrPutBack()
         {
             var view = View("viewSandValues");

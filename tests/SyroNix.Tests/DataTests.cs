@@ -98,6 +98,32 @@ namespace SyroNix.Tests
         }
 
         [Fact]
+        public void NewTermUnderAFilterTakesItsOwnIdAndTheNextEditIsAsked()
+        {
+            int topograph = Ui.AddTerm(1, "name", "АО Топограф");
+            Ui.AddTerm(1, "name", "ООО Геодезия");
+            Open(1);
+            Ui.Run(() =>
+            {
+                Ui.Find<TextBox>(grid, "filtername").Text = "ао";
+                Ui.Answer(DialogResult.Yes);
+                Ui.Navigator(grid, NavigatorButtonType.Append);
+                termins.SetFocusedRowCellValue("name", "ЗАО Недра");
+                Ui.Navigator(grid, NavigatorButtonType.EndEdit);
+                Assert.Equal(topograph, Convert.ToInt32(termins.GetRowCellValue(0, "CLT_ID")));
+                Assert.Equal("ЗАО Недра", MainValue(1, Convert.ToInt32(termins.GetRowCellValue(1, "CLT_ID"))));
+
+                Ui.Answer(DialogResult.Yes);
+                termins.FocusedRowHandle = 0;
+                termins.SetFocusedRowCellValue("name", "АО Топограф и партнёры");
+                termins.UpdateCurrentRow();
+                Assert.Equal(2, Ui.Messages.Count);
+                Assert.Equal("АО Топограф и партнёры", MainValue(1, topograph));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void EmptyOrDuplicateMainValueIsRefusedAndNoDiscardsTheEdit()
         {
             int id = Ui.AddTerm(10, "name", "Нивелирная");

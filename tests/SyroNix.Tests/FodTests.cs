@@ -60,6 +60,21 @@ namespace SyroNix.Tests
         }
 
         [Fact]
+        public void NamesFindTheirRecordsWhateverTheCase()
+        {
+            File.WriteAllText(Path.Combine(folder, "case.xml"), "<FOD><CL_SOIL_SUBKIND_ADJ><ROW SSA_NAME=\"Влажный\" SSA_DESCR=\"влажн.\"/></CL_SOIL_SUBKIND_ADJ>" +
+                "<CL_TEXTURE><ROW CLT_NAME=\"пЕСОК\" CLT_TYPE=\"3\"/></CL_TEXTURE></FOD>");
+            Ui.Run(() =>
+            {
+                Choose("case.xml");
+                Ui.Field<SimpleButton>(form, "btnLoadData").PerformClick();
+                form.Close();
+            });
+            Assert.Equal("влажн.", DBEngine.Scalar("SELECT string_agg(SSA_DESCR, ',') FROM CL_SOIL_SUBKIND_ADJ"));
+            Assert.Equal("3", DBEngine.Scalar("SELECT string_agg(CLT_TYPE::text, ',') FROM CL_TEXTURE"));
+        }
+
+        [Fact]
         public void ChosenFilesAreImportedAndABadOneIsLogged()
         {
             Ui.Run(() =>

@@ -136,6 +136,22 @@ namespace SyroNix.Tests
         }
 
         [Fact]
+        public void DeletingANewUnsavedRowOnlyDropsIt()
+        {
+            Open();
+            Ui.Run(() =>
+            {
+                Ui.Answer(DialogResult.Yes);
+                Ui.Navigator(grid, NavigatorButtonType.Append);
+                Ui.Navigator(grid, NavigatorButtonType.Remove);
+                Assert.Equal(0, view.RowCount);
+                Assert.False(view.IsNewItemRow(view.FocusedRowHandle));
+                Assert.Equal(0L, DBEngine.Scalar("SELECT COUNT(*) FROM CL_NETWORK"));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void DeletingAsksAndRemovesTheNetwork()
         {
             AddNetwork("Первая");
