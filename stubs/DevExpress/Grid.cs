@@ -199,6 +199,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private DataRowView newRow;
         private DataRowView editedRow;
         private DataRow keptRow; // shown whatever the filter, until the filter changes
+        private float printFontSize; // measured on a print's first page, kept for the others
         private int focusedRowHandle = GridControl.InvalidRowHandle;
         private GridColumn focusedColumn;
         private bool posting;
@@ -246,7 +247,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event MouseEventHandler MouseDown;
         public event EventHandler LostFocus;
 
-        private DataGridView Table => GridControl?.Table;
+        private GridTable Table => GridControl?.Table;
 
         #region Rows and focus
 
@@ -679,7 +680,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 combo.DropDownWidth = editingLookUp == null ? combo.Width : Math.Max(combo.Width, 300);
             };
             table.MouseDown += TableMouseDown;
-            GridControl.Table.RightMouseDown += TableMouseDown;
+            table.RightMouseDown += TableMouseDown;
             table.ColumnWidthChanged += (s, e) =>
             {
                 var panel = GridControl.FilterPanel;
@@ -879,7 +880,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>
         /// Draws a page for printing: the caption, the visible columns' headers in proportion to their widths
         /// and, from row first on, the rows as shown that fit, each cell on one line in a font small enough
-        /// for the longest text of its column. Returns whether rows are left for another page.
+        /// for the longest text of its column (measured once, on the first page). Returns whether rows are left.
         /// </summary>
         internal bool DrawPage(Graphics g, Rectangle bounds, ref int first)
         {
@@ -888,12 +889,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             float total = 0;
             foreach (DataGridViewColumn column in Table.Columns) total += column.Width;
             for (int i = 0; i < shown.Count; i++) left[i + 1] = left[i] + bounds.Width * Table.Columns[i].Width / total;
-            float size = 8;
-            using (var font = new Font(FontFamily.GenericSansSerif, size))
-                for (int r = 0; r < rows.Count; r++)
-                    for (int i = 0; i < shown.Count; i++)
-                        size = Math.Min(size, 8 * (left[i + 1] - left[i] - 2) / (g.MeasureString(GetRowCellDisplayText(r, shown[i]), font).Width + 1));
-            using (var font = new Font(FontFamily.GenericSansSerif, Math.Max(size, 4)))
+            if (first == 0)
+            {
+                printFontSize = 8;
+                using (var font = new Font(FontFamily.GenericSansSerif, 8))
+                    for (int r = 0; r < rows.Count; r++)
+                        for (int i = 0; i < shown.Count; i++)
+                            printFontSize = Math.Min(printFontSize, 8 * (left[i + 1] - left[i] - 2) / (g.MeasureString(GetRowCellDisplayText(r, shown[i]), font).Width + 1));
+            }
+            using (var font = new Font(FontFamily.GenericSansSerif, Math.Max(printFontSize, 4)))
             using (var bold = new Font(FontFamily.GenericSansSerif, 8, FontStyle.Bold))
             using (var line = new StringFormat(StringFormatFlags.NoWrap))
             {
