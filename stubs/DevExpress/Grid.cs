@@ -54,6 +54,8 @@ namespace DevExpress.XtraGrid
             Controls.Add(FilterPanel);
             Controls.Add(CaptionLabel);
             Controls.Add(EmbeddedNavigator);
+            // Focus leaving the grid posts the focused row; a row the user goes on fixing keeps the focus.
+            Validating += (s, e) => e.Cancel = mainView is GridView && !((GridView)mainView).UpdateCurrentRow();
         }
 
         public object DataSource

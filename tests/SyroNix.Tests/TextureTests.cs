@@ -156,6 +156,32 @@ namespace SyroNix.Tests
         }
 
         [Fact]
+        public void SaveFirstPostsTheRowBeingEditedAndARefusedRowKeepsTheFocus()
+        {
+            Open();
+            var table = grid.Controls.OfType<DataGridView>().First();
+            var save = Ui.Field<SimpleButton>(form, "btnSave");
+            Ui.Run(() =>
+            {
+                table.Focus();
+                Ui.Navigator(grid, NavigatorButtonType.Append);
+                view.SetFocusedRowCellValue("CLT_NAME", "Глина");
+                Ui.Press(save);
+                Assert.Equal(1L, DBEngine.Scalar("SELECT COUNT(*) FROM CL_TEXTURE WHERE CLT_NAME = 'Глина' AND CLT_IMAGE IS NOT NULL"));
+
+                Ui.Answer(DialogResult.Yes);
+                table.Focus();
+                Ui.Navigator(grid, NavigatorButtonType.Append);
+                Ui.Press(save);
+                Assert.StartsWith("Ошибка: Не введено значение обязательного поля \"Наименование\".", Ui.Messages.Single());
+                Assert.Same(grid, form.ActiveControl);
+                Assert.Equal(1L, DBEngine.Scalar("SELECT COUNT(*) FROM CL_TEXTURE"));
+                view.CancelUpdateCurrentRow();
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void UnknownStoredPatternIsReportedAndLogged()
         {
             AddTexture("Известняк", 1, 2, 3, false, 5, 999);
