@@ -201,7 +201,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         private DataRowView newRow;
         private DataRowView editedRow;
         private DataRow keptRow; // shown whatever the filter, until the filter changes
-        private float printFontSize; // measured on a print's first page, kept for the others
         private int focusedRowHandle = GridControl.InvalidRowHandle;
         private GridColumn focusedColumn;
         private bool posting;
@@ -881,8 +880,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>
         /// Draws a page for printing: the caption, the visible columns' headers in proportion to their widths
-        /// and, from row first on, the rows as shown that fit, each cell on one line in a font small enough
-        /// for the longest text of its column (measured once, on the first page). Returns whether rows are left.
+        /// and, from row first on, the rows as shown that fit whole. A text wider than its column wraps inside
+        /// it, and each line of cells is as high as its tallest cell. Returns whether rows are left.
         /// </summary>
         internal bool DrawPage(Graphics g, Rectangle bounds, ref int first)
         {
@@ -891,17 +890,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             float total = 0;
             foreach (DataGridViewColumn column in Table.Columns) total += column.Width;
             for (int i = 0; i < shown.Count; i++) left[i + 1] = left[i] + bounds.Width * Table.Columns[i].Width / total;
-            if (first == 0)
-            {
-                printFontSize = 8;
-                using (var font = new Font(FontFamily.GenericSansSerif, 8))
-                    for (int r = 0; r < rows.Count; r++)
-                        for (int i = 0; i < shown.Count; i++)
-                            printFontSize = Math.Min(printFontSize, 8 * (left[i + 1] - left[i] - 2) / (g.MeasureString(GetRowCellDisplayText(r, shown[i]), font).Width + 1));
-            }
-            using (var font = new Font(FontFamily.GenericSansSerif, Math.Max(printFontSize, 4)))
+            using (var font = new Font(FontFamily.GenericSansSerif, 8))
             using (var bold = new Font(FontFamily.GenericSansSerif, 8, FontStyle.Bold))
-            using (var line = new StringFormat(StringFormatFlags.NoWrap))
             {
                 float y = bounds.Top;
                 if (!string.IsNullOrEmpty(viewCaption))
@@ -909,24 +899,41 @@ namespace DevExpress.XtraGrid.Views.Grid
                     g.DrawString(viewCaption, bold, Brushes.Black, bounds.Left, y);
                     y += 24;
                 }
-                float header = ColumnPanelRowHeight > 0 ? ColumnPanelRowHeight : 20;
-                for (int i = 0; i < shown.Count; i++)
+                var captions = shown.ConvertAll(c => c.Caption);
+                float header = Math.Max(ColumnPanelRowHeight, LineHeight(g, captions, bold, left));
+                DrawLine(g, captions, bold, bounds.Left, left, y, header, Brushes.LightGray, Pens.Black);
+                float top = y += header;
+                for (; first < rows.Count; first++)
                 {
-                    var cell = new RectangleF(bounds.Left + left[i], y, left[i + 1] - left[i], header);
-                    g.FillRectangle(Brushes.LightGray, cell);
-                    g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
-                    g.DrawString(shown[i].Caption, bold, Brushes.Black, cell);
+                    int row = first;
+                    var texts = shown.ConvertAll(c => GetRowCellDisplayText(row, c));
+                    float height = LineHeight(g, texts, font, left);
+                    // A row that does not fit on the rest of the page starts the next one.
+                    if (y + height > bounds.Bottom && y > top) break;
+                    DrawLine(g, texts, font, bounds.Left, left, y, height, null, Pens.Gray);
+                    y += height;
                 }
-                y += header;
-                float height = font.GetHeight(g) + 4;
-                for (; first < rows.Count && y + height <= bounds.Bottom; first++, y += height)
-                    for (int i = 0; i < shown.Count; i++)
-                    {
-                        var cell = new RectangleF(bounds.Left + left[i], y, left[i + 1] - left[i], height);
-                        g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
-                        g.DrawString(GetRowCellDisplayText(first, shown[i]), font, Brushes.Black, cell, line);
-                    }
                 return first < rows.Count;
+            }
+        }
+
+        /// <summary>The height of a printed line of cells: its tallest text, wrapped inside its column.</summary>
+        private static float LineHeight(Graphics g, List<string> texts, Font font, float[] left)
+        {
+            float height = 0;
+            for (int i = 0; i < texts.Count; i++)
+                height = Math.Max(height, g.MeasureString(texts[i], font, new SizeF(left[i + 1] - left[i] - 4, 10000)).Height + 4);
+            return height;
+        }
+
+        private static void DrawLine(Graphics g, List<string> texts, Font font, float x, float[] left, float y, float height, Brush fill, Pen border)
+        {
+            for (int i = 0; i < texts.Count; i++)
+            {
+                var cell = new RectangleF(x + left[i], y, left[i + 1] - left[i], height);
+                if (fill != null) g.FillRectangle(fill, cell);
+                g.DrawRectangle(border, cell.X, cell.Y, cell.Width, cell.Height);
+                g.DrawString(texts[i], font, Brushes.Black, new RectangleF(cell.X + 2, cell.Y + 2, cell.Width - 4, cell.Height - 2));
             }
         }
 

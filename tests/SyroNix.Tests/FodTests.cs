@@ -118,6 +118,12 @@ namespace SyroNix.Tests
                 int forms = Application.OpenForms.Count;
                 Ui.Field<SimpleButton>(form, "printProtocolButton").PerformClick();
                 Assert.Equal(forms + 1, Application.OpenForms.Count);
+                // The rows' borders down the page's left edge: the parser's long error wraps inside its column
+                // and its row grows to hold it, while a one-line step keeps its height.
+                var page = (System.Drawing.Bitmap)((PictureBox)Application.OpenForms[forms].Controls[0].Controls[0]).Image;
+                var borders = Enumerable.Range(0, page.Height).Where(y => page.GetPixel(41, y).R < 200).ToList();
+                Assert.Equal(log.RowCount + 2, borders.Count);
+                Assert.True(borders[8] - borders[7] > 1.5 * (borders[2] - borders[1]), string.Join(",", borders));
                 Application.OpenForms[forms].Close();
 
                 Ui.Field<SimpleButton>(form, "bntSelectFile").PerformClick();
