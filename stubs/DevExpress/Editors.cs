@@ -312,10 +312,11 @@ namespace DevExpress.XtraEditors
         {
             Height = 20;
             BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            Click += (s, e) =>
+            MouseClick += (s, e) =>
             {
-                using (var dialog = new ColorDialog { Color = Color })
-                    if (dialog.ShowDialog(this) == DialogResult.OK) Color = dialog.Color;
+                if (ClientRectangle.Contains(e.Location))
+                    using (var dialog = new ColorDialog { Color = Color })
+                        if (dialog.ShowDialog(this) == DialogResult.OK) Color = dialog.Color;
             };
         }
 

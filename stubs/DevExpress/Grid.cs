@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
@@ -55,7 +56,25 @@ namespace DevExpress.XtraGrid
             Controls.Add(CaptionLabel);
             Controls.Add(EmbeddedNavigator);
             // Focus leaving the grid posts the focused row; a row the user goes on fixing keeps the focus.
-            Validating += (s, e) => e.Cancel = mainView is GridView && !((GridView)mainView).UpdateCurrentRow();
+            Validating += (s, e) =>
+            {
+                e.Cancel = mainView is GridView && !((GridView)mainView).UpdateCurrentRow();
+                // A question asked here takes the release of the press that moved the focus: once the press is done, the pressed control gets it.
+                BeginInvoke((MethodInvoker)(() => ReleaseMouse(TopLevelControl)));
+            };
+        }
+
+        /// <summary>Hands a control that holds the mouse with no button down the release it lost, outside itself, so that it does not click.</summary>
+        private static void ReleaseMouse(Control parent)
+        {
+            if (parent == null || MouseButtons != MouseButtons.None) return;
+            foreach (Control control in parent.Controls)
+            {
+                if (control.Capture)
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(control, new object[] { Message.Create(control.Handle, 0x0202, IntPtr.Zero, new IntPtr(-1)) }); // WM_LBUTTONUP
+                ReleaseMouse(control);
+            }
         }
 
         public object DataSource

@@ -176,7 +176,20 @@ namespace SyroNix.Tests
                 Assert.StartsWith("Ошибка: Не введено значение обязательного поля \"Наименование\".", Ui.Messages.Single());
                 Assert.Same(grid, form.ActiveControl);
                 Assert.Equal(1L, DBEngine.Scalar("SELECT COUNT(*) FROM CL_TEXTURE"));
-                view.CancelUpdateCurrentRow();
+
+                // Whatever the answer, the pressed control neither keeps the mouse nor clicks (the colour box opens no dialog).
+                var colour = Ui.Field<ColorEdit>(form, "colorEditLayer");
+                Ui.Answer(DialogResult.Yes);
+                Ui.Press(colour, released: false);
+                Application.DoEvents();
+                Assert.False(colour.Capture);
+                Ui.Answer(DialogResult.No);
+                Ui.Press(save, released: false);
+                Application.DoEvents();
+                Assert.False(save.Capture);
+                Assert.Equal(3, Ui.Messages.Count(m => m.StartsWith("Ошибка: Не введено")));
+                Assert.Equal(3, Ui.Messages.Count);
+                Assert.Equal(1L, DBEngine.Scalar("SELECT COUNT(*) FROM CL_TEXTURE"));
                 form.Close();
             });
         }

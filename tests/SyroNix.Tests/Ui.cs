@@ -256,12 +256,13 @@ namespace SyroNix.Tests
                 .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, table.Height - 5, 0) });
         }
 
-        /// <summary>Presses and releases the left mouse button over a control, as the window system reports it.</summary>
-        public static void Press(Control control)
+        /// <summary>Presses and releases the left mouse button over a control, as the window system reports it;
+        /// unreleased where a question shown on the press takes the release, as on screen.</summary>
+        public static void Press(Control control, bool released = true)
         {
             MethodInfo wndProc = control.GetType().GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
             IntPtr centre = (IntPtr)(control.Width / 2 | control.Height / 2 << 16);
-            foreach (int message in new[] { 0x0201, 0x0202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
+            foreach (int message in released ? new[] { 0x0201, 0x0202 } : new[] { 0x0201 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
                 wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)(message == 0x0201 ? 1 : 0), centre) });
         }
 
