@@ -60,14 +60,14 @@ namespace DevExpress.XtraGrid
             {
                 e.Cancel = mainView is GridView && !((GridView)mainView).UpdateCurrentRow();
                 // A question asked here takes the release of the press that moved the focus: once the press is done, the pressed control gets it.
-                BeginInvoke((MethodInvoker)(() => ReleaseMouse(TopLevelControl)));
+                BeginInvoke((MethodInvoker)(() => { if (MouseButtons == MouseButtons.None) ReleaseMouse(TopLevelControl); }));
             };
         }
 
-        /// <summary>Hands a control that holds the mouse with no button down the release it lost, outside itself, so that it does not click.</summary>
+        /// <summary>Hands a control that still holds the mouse once the press is done the release it lost, outside itself, so that it does not click.</summary>
         private static void ReleaseMouse(Control parent)
         {
-            if (parent == null || MouseButtons != MouseButtons.None) return;
+            if (parent == null) return;
             foreach (Control control in parent.Controls)
             {
                 if (control.Capture)
