@@ -205,8 +205,8 @@ namespace SyroNix
         private void viewAdj_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
         {
             // The "change row" menu is only shown for rows that already exist. The new-item row
-            // has no saved id to rename.
-            if ((e.MenuType == GridMenuType.Row) && (!((DataRowView)viewAdj.GetFocusedRow()).IsNew))
+            // has no saved id to rename, and with no focused data row there is nothing to rename.
+            if ((e.MenuType == GridMenuType.Row) && ((viewAdj.GetFocusedRow() as DataRowView)?.IsNew == false))
             {
                 gridAdj.MenuManager.ShowPopupMenu(rowMenu, gridAdj, e.Point);
             }

@@ -135,8 +135,8 @@ namespace SyroNix
         private void btnAddPattern_Click(object sender, EventArgs e)
         {
             // Each pattern may appear only once in a texture. A repeated add is ignored without
-            // any message.
-            if (new List<string>(GetSelectedPatternList().Split(',')).Contains(fillPatternList.SelectedPattern.ToString()))
+            // any message. An empty texture has none yet, whatever the previews fall back to.
+            if (cmbTexturePatterns.Properties.Items.Count > 0 && new List<string>(GetSelectedPatternList().Split(',')).Contains(fillPatternList.SelectedPattern.ToString()))
             {
                 // если образец уже используется
                 return;

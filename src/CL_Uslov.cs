@@ -211,14 +211,14 @@ namespace SyroNix
 
 				// NAME holds a font-symbol string such as Symbol (65,255,12,"DRARAROGeoBase",0,0).
 				// The text after "(" is split by commas and the first field becomes the glyph, so
-				// 65 yields the character 'A'. A NAME with no "(" yields the whole string as the
-				// first field, which then goes through Convert.ToInt32.
+				// 65 yields the character 'A'. A NAME with no "(", such as the bitmap file name that
+				// ChangePicture stores, is no font symbol and yields no glyph.
 				string[] split = name.Substring(name.IndexOf("(") + 1).TrimEnd(')')
 					.Split(',');
 
 				if (split.Length > 0)
 				{
-					if (!string.IsNullOrEmpty(split[0]))
+					if (!string.IsNullOrEmpty(split[0]) && name.IndexOf("(") >= 0)
 						e.Value = (char)Convert.ToInt32(split[0]);
 				}
 			}

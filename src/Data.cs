@@ -172,9 +172,10 @@ namespace SyroNix
         /// <param name="e">Параметры события</param>
         private void classifiersView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            // Focusing the new item row of the classifier list has no classifier to show, so the
-            // terms grid is emptied. xml and cl_id keep their previous values.
-            if (classifiersView.IsNewItemRow(e.FocusedRowHandle))
+            // Focusing the new item row of the classifier list, or no row at all, has no
+            // classifier to show, so the terms grid is emptied. xml and cl_id keep their previous
+            // values.
+            if (classifiersView.IsNewItemRow(e.FocusedRowHandle) || classifiersView.GetFocusedDataRow() == null)
             {
                 grTermins.DataSource = null;
                 return;

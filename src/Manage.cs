@@ -16,8 +16,8 @@ namespace SyroNix
         private void classifiersView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             // CL_STRUCT is a hidden column of the classifier table; it is read here to rebuild the
-            // attribute grid for the focused row.
-            String xml = ((DevExpress.XtraGrid.Views.Grid.GridView)sender).GetFocusedRowCellValue("CL_STRUCT").ToString();
+            // attribute grid for the focused row. With no focused row the structure is empty.
+            String xml = Convert.ToString(((DevExpress.XtraGrid.Views.Grid.GridView)sender).GetFocusedRowCellValue("CL_STRUCT"));
             this.grAttrs.DataSource = this.XML2DataSet(xml);
  
         }

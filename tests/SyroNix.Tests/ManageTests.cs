@@ -1,3 +1,4 @@
+using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using SyroNixCore;
@@ -48,6 +49,32 @@ namespace SyroNix.Tests
                 Assert.Equal(0, attrs.RowCount);
                 form.Close();
             });
+        }
+
+        [Fact]
+        public void AnEmptyClassifierListOpensWithEmptyGrids()
+        {
+            DataTable seeded = DBEngine.GetTable("SELECT CL_ID, CL_NAME, CL_NOTE, CL_STRUCT FROM CLASSIFIERS");
+            DBEngine.Execute("DELETE FROM CLASSIFIERS");
+            try
+            {
+                foreach (var name in new[] { "Manage", "Data" })
+                {
+                    Form form = Ui.Open(name);
+                    var details = Ui.Field<GridView>(form, name == "Manage" ? "attrsView" : "viewTermins");
+                    Ui.Run(() =>
+                    {
+                        Assert.Equal(0, Ui.Field<GridView>(form, "classifiersView").RowCount);
+                        Assert.Equal(0, details.RowCount);
+                        form.Close();
+                    });
+                }
+            }
+            finally
+            {
+                foreach (DataRow row in seeded.Rows)
+                    DBEngine.Execute("INSERT INTO CLASSIFIERS (CL_ID, CL_NAME, CL_NOTE, CL_STRUCT) VALUES (@p0, @p1, @p2, @p3)", row.ItemArray);
+            }
         }
     }
 }

@@ -113,6 +113,7 @@ namespace SyroNix.Tests
         public void ComposedHatchingIsSavedAndCancelReloadsIt()
         {
             int id = AddTexture("Песок", 200, 180, 100, false, 5);
+            AddTexture("Глина", null, null, null, null);
             Open();
             var list = Ui.Field<FillPatternListBox>(form, "fillPatternList");
             var sample = Ui.Field<StyleSample>(form, "styleSample");
@@ -151,6 +152,12 @@ namespace SyroNix.Tests
             {
                 Ui.Field<SimpleButton>(form, "btnCancel").PerformClick();
                 Assert.Equal(new[] { "7" }, ComboPatterns());
+
+                // A texture with no pattern yet takes pattern 1 as well as any other.
+                view.FocusedRowHandle = 1;
+                Ui.Click(Ui.Find<PictureBox>(Ui.Field<FillPatternListBox>(form, "fillPatternList"), "pattern1"));
+                Ui.Field<SimpleButton>(form, "btnAddPattern").PerformClick();
+                Assert.Equal(new[] { "1" }, ComboPatterns());
                 form.Close();
             });
         }

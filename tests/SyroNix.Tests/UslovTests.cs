@@ -28,9 +28,9 @@ namespace SyroNix.Tests
             monolith = Ui.AddTerm(15, "name_center", "Монолит", "type_center", network.ToString());
         }
 
-        private void AddSign(int id, int markType, int centerType, string name)
+        private void AddSign(int id, int markType, int centerType, string name, string symbol = "Symbol (65,0,12,\"DRARAROGeoBase\",0,0)")
         {
-            DBEngine.Execute("INSERT INTO CL_USLOV (CL_USL_ID, MARK_TYPE, CENTER_TYPE, CL_USL_NAME, NAME) VALUES (@p0, @p1, @p2, @p3, @p4)", id, markType, centerType, name, "Symbol (65,0,12,\"DRARAROGeoBase\",0,0)");
+            DBEngine.Execute("INSERT INTO CL_USLOV (CL_USL_ID, MARK_TYPE, CENTER_TYPE, CL_USL_NAME, NAME) VALUES (@p0, @p1, @p2, @p3, @p4)", id, markType, centerType, name, symbol);
         }
 
         private void Open()
@@ -45,13 +45,16 @@ namespace SyroNix.Tests
         public void SignsShowTheirTypesByNameAndTheirGlyph()
         {
             AddSign(5, pyramid, ground, "Пункт ГГС");
+            AddSign(6, signal, ground, "Пункт с рисунком", "sign.bmp");
             Open();
             Ui.Run(() =>
             {
-                Assert.Equal(1, view.RowCount);
+                Assert.Equal(2, view.RowCount);
                 Assert.Equal("Грунтовый", view.GetRowCellDisplayText(0, view.Columns["CENTER_TYPE"]));
                 Assert.Equal("Пирамида", view.GetRowCellDisplayText(0, view.Columns["MARK_TYPE"]));
                 Assert.Equal('A', view.GetRowCellValue(0, "FontSymbol"));
+                // A sign drawn by a bitmap (ChangePicture's file name) has no glyph.
+                Assert.Null(view.GetRowCellValue(1, "FontSymbol"));
                 var lookup = Ui.Field<RepositoryItemGridLookUpEdit>(form, "repCenterType");
                 Assert.Equal(new[] { "name_center", "type_center" }, lookup.View.Columns.Where(c => c.Visible).Select(c => c.FieldName));
                 Assert.Equal("Государственная", lookup.View.Columns["type_center"].ColumnEdit.GetDisplayText(network.ToString()));
