@@ -72,6 +72,7 @@ namespace SyroNix
 
         private void InitializeComponent()
         {
+            this.components = new Container();
             this.grNetWork = new GridControl();
             this.viewNetWork = new GridView();
 
@@ -96,7 +97,7 @@ namespace SyroNix
             this.repComboBox_GN_TYPE1 = new RepositoryItemImageComboBox();
             this.repHCombo = new RepositoryItemImageComboBox();
 
-            this.barManager1 = new BarManager();
+            this.barManager1 = new BarManager(this.components);
             this.barDockControlTop = new BarDockControl();
             this.barDockControlBottom = new BarDockControl();
             this.barDockControlLeft = new BarDockControl();

@@ -66,10 +66,13 @@ namespace SyroNix
 
             Grid.BeginUpdate();
             GridView view = (GridView)Grid.DefaultView;
-            // ID is assigned as both the row handle and the top row index, so it lands on the
-            // matching record only when ID equals the row's handle.
-            view.FocusedRowHandle = ID;
-            view.TopRowIndex = ID;
+            // Focus lands on the row that holds the record ID; without one it stays where it is.
+            int rowIndex = view.FocusedRowHandle;
+            for (int i = 0; i < view.RowCount; i++)
+                if (Equals(view.GetRowCellValue(i, "ID"), ID))
+                    rowIndex = i;
+            view.FocusedRowHandle = rowIndex;
+            view.TopRowIndex = rowIndex;
             Grid.EndUpdate();
         }
 

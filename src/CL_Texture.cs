@@ -305,7 +305,8 @@ namespace SyroNix
             System.IO.MemoryStream memstr = new System.IO.MemoryStream();
             // The preview is stored as a 32×32 PNG, the same size as the images in imgListPatterns
             // and fillPatternList.
-            MapsCommon.GetMapImage(mapTexture.Map, 32, 32).Save(memstr, ImageFormat.Png);
+            using (Bitmap image = MapsCommon.GetMapImage(mapTexture.Map, 32, 32))
+                image.Save(memstr, ImageFormat.Png);
             CurrentRow.CLT_IMAGE = memstr.ToArray();
 
             CurrentRow.CLT_BL_B = colorEditLayer.Color.B;

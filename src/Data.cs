@@ -163,6 +163,7 @@ namespace SyroNix
                     RefreshData();
                 }
             }
+            frm.Dispose();
         }
 
         /// <summary>
