@@ -38,14 +38,14 @@ namespace SyroNix
             DRARARO_Utils.GridHelper.SetRowColors(gridAdm, true);
         }
 
-        private void CL_Soil_Subkind_Adj_Load(object sender, EventArgs e)
+        private void CL_Adm_District_Load(object sender, EventArgs e)
         {
             // The view is read-only and the navigator's edit buttons are hidden, so this list is
             // only changed by reloading.
             gridAdm.DataSource = DBHelper.GetAdmDistricts();
         }
 
-        private void viewAdj_RowUpdated(object sender, RowObjectEventArgs e)
+        private void viewAdm_RowUpdated(object sender, RowObjectEventArgs e)
         {
             // Skip rows with no underlying DataRow; there is nothing to save or reload for them.
             if (((DataRowView)e.Row).Row == null) return;
@@ -59,7 +59,7 @@ namespace SyroNix
             }
         }
 
-        private void viewAdj_ValidateRow(object sender, ValidateRowEventArgs e)
+        private void viewAdm_ValidateRow(object sender, ValidateRowEventArgs e)
         {
             DataRow
             drAdj = ((DataRowView)e.Row).Row;
@@ -80,7 +80,7 @@ namespace SyroNix
             viewAdm.FocusedRowHandle = keyFRH;
         }
 
-        private void gridAdj_EmbeddedNavigator_ButtonClick(object sender, NavigatorButtonClickEventArgs e)
+        private void gridAdm_EmbeddedNavigator_ButtonClick(object sender, NavigatorButtonClickEventArgs e)
         {
             if (e.Button.ButtonType == DevExpress.XtraEditors.NavigatorButtonType.Remove)
             {
@@ -97,7 +97,7 @@ namespace SyroNix
             }
         }
 
-        private void viewAdj_InitNewRow(object sender, InitNewRowEventArgs e)
+        private void viewAdm_InitNewRow(object sender, InitNewRowEventArgs e)
         {
         }
 
@@ -139,7 +139,7 @@ namespace SyroNix
             this.gridAdm.EmbeddedNavigator.Buttons.Edit.Visible = false;
             this.gridAdm.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
             this.gridAdm.EmbeddedNavigator.Buttons.Remove.Visible = false;
-            this.gridAdm.EmbeddedNavigator.ButtonClick += new NavigatorButtonClickEventHandler(this.gridAdj_EmbeddedNavigator_ButtonClick);
+            this.gridAdm.EmbeddedNavigator.ButtonClick += new NavigatorButtonClickEventHandler(this.gridAdm_EmbeddedNavigator_ButtonClick);
             this.gridAdm.Location = new Point(2, 2);
             this.gridAdm.MainView = this.viewAdm;
             this.gridAdm.MenuManager = this.barManager1;
@@ -165,9 +165,9 @@ namespace SyroNix
             this.viewAdm.OptionsBehavior.ReadOnly = true;
             this.viewAdm.OptionsView.ShowAutoFilterRow = true;
             this.viewAdm.OptionsView.ShowGroupPanel = false;
-            this.viewAdm.InitNewRow += new InitNewRowEventHandler(this.viewAdj_InitNewRow);
-            this.viewAdm.RowUpdated += new RowObjectEventHandler(this.viewAdj_RowUpdated);
-            this.viewAdm.ValidateRow += new ValidateRowEventHandler(this.viewAdj_ValidateRow);
+            this.viewAdm.InitNewRow += new InitNewRowEventHandler(this.viewAdm_InitNewRow);
+            this.viewAdm.RowUpdated += new RowObjectEventHandler(this.viewAdm_RowUpdated);
+            this.viewAdm.ValidateRow += new ValidateRowEventHandler(this.viewAdm_ValidateRow);
             // 
             // gridColumn1
             // 
@@ -254,7 +254,7 @@ namespace SyroNix
             this.Name = "CL_Adm_District";
             this.Padding = new Padding(2);
             this.Text = "CL_Soil_Subkind_Adj";
-            this.Load += new EventHandler(this.CL_Soil_Subkind_Adj_Load);
+            this.Load += new EventHandler(this.CL_Adm_District_Load);
             ((ISupportInitialize)(this.gridAdm)).EndInit();
             ((ISupportInitialize)(this.viewAdm)).EndInit();
             ((ISupportInitialize)(this.repositoryItemTextEdit1)).EndInit();
