@@ -11,7 +11,7 @@ namespace SyroNix
 {
 	/// <summary>
 	/// Dialog for choosing a replacement term within classifier cl_id. After DialogResult.OK the
-	/// caller reads NewClId and DeleteOldTermin.
+	/// caller reads NewCltId and DeleteOldTermin.
 	/// </summary>
 	public class ChangeTerminProperties : XtraForm
 	{
@@ -26,7 +26,7 @@ namespace SyroNix
 		private DevExpress.XtraGrid.GridControl grdTermins;
 		private GridView viewTermins;
 
-		public string NewClId { get; private set; }
+		public string NewCltId { get; private set; }
 		public bool DeleteOldTermin { get; private set; }
 
 		public ChangeTerminProperties(
@@ -98,8 +98,7 @@ namespace SyroNix
 				return;
 			}
 
-			// NewClId receives the chosen row's CLT_ID, not a classifier id.
-			this.NewClId = this.viewTermins.GetFocusedRowCellValue("CLT_ID").ToString();
+			this.NewCltId = this.viewTermins.GetFocusedRowCellValue("CLT_ID").ToString();
 			this.DeleteOldTermin = this.ceDeleteOldTermin.Checked;
 
 			this.DialogResult = DialogResult.OK;

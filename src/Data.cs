@@ -151,15 +151,15 @@ namespace SyroNix
                 ShowMessage.ShowOK("В классификаторе не задан основной столбец, изменение строки невозможно.", "Изменение строки");
                 return;
             }
-            string oldClId = viewTermins.GetFocusedDataRow()["CLT_ID"].ToString();
-            ChangeTerminProperties frm = new ChangeTerminProperties(cl_id, oldClId, viewTermins.GetFocusedRowCellValue(GetMainColumn().FieldName).ToString());
+            string oldCltId = viewTermins.GetFocusedDataRow()["CLT_ID"].ToString();
+            ChangeTerminProperties frm = new ChangeTerminProperties(cl_id, oldCltId, viewTermins.GetFocusedRowCellValue(GetMainColumn().FieldName).ToString());
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                // An empty NewClId means no target was chosen, so nothing is renamed and the grid
+                // An empty NewCltId means no target was chosen, so nothing is renamed and the grid
                 // is not reloaded.
-                if (!String.IsNullOrEmpty(frm.NewClId))
+                if (!String.IsNullOrEmpty(frm.NewCltId))
                 {
-                    DBHelper.RenameTermin(oldClId, frm.NewClId, frm.DeleteOldTermin);
+                    DBHelper.RenameTermin(oldCltId, frm.NewCltId, frm.DeleteOldTermin);
                     RefreshData();
                 }
             }
