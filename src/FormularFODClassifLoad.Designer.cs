@@ -44,7 +44,7 @@ namespace SyroNix {
             this.fbdDRARARORazr = new System.Windows.Forms.FolderBrowserDialog();
             this.tbDir = new DevExpress.XtraEditors.TextEdit();
             this.btnLoadData = new DevExpress.XtraEditors.SimpleButton();
-            this.bntSelectFile = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSelectFile = new DevExpress.XtraEditors.SimpleButton();
             this.dataForImport = new System.Windows.Forms.GroupBox();
             this.ofSelectFile = new System.Windows.Forms.OpenFileDialog();
             this.groupBox1.SuspendLayout();
@@ -271,22 +271,22 @@ namespace SyroNix {
             this.btnLoadData.Text = "Загрузить";
             this.btnLoadData.Click += new System.EventHandler(this.btnLoadData_Click);
             // 
-            // bntSelectFile
+            // btnSelectFile
             // 
-            this.bntSelectFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.bntSelectFile.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.bntSelectFile.Location = new System.Drawing.Point(698, 21);
-            this.bntSelectFile.Name = "bntSelectFile";
-            this.bntSelectFile.Size = new System.Drawing.Size(23, 23);
-            this.bntSelectFile.TabIndex = 6;
-            this.bntSelectFile.Text = "...";
-            this.bntSelectFile.Click += new System.EventHandler(this.bntSelectFile_Click);
+            this.btnSelectFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSelectFile.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnSelectFile.Location = new System.Drawing.Point(698, 21);
+            this.btnSelectFile.Name = "btnSelectFile";
+            this.btnSelectFile.Size = new System.Drawing.Size(23, 23);
+            this.btnSelectFile.TabIndex = 6;
+            this.btnSelectFile.Text = "...";
+            this.btnSelectFile.Click += new System.EventHandler(this.btnSelectFile_Click);
             // 
             // dataForImport
             // 
             this.dataForImport.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dataForImport.Controls.Add(this.bntSelectFile);
+            this.dataForImport.Controls.Add(this.btnSelectFile);
             this.dataForImport.Controls.Add(this.tbDir);
             this.dataForImport.Controls.Add(this.underlyingFileLabel);
             this.dataForImport.Location = new System.Drawing.Point(12, 12);
@@ -351,7 +351,7 @@ namespace SyroNix {
 		private System.Windows.Forms.FolderBrowserDialog fbdDRARARORazr;
 		private DevExpress.XtraEditors.TextEdit tbDir;
 		private DevExpress.XtraEditors.SimpleButton btnLoadData;
-		private DevExpress.XtraEditors.SimpleButton bntSelectFile;
+		private DevExpress.XtraEditors.SimpleButton btnSelectFile;
 		private System.Windows.Forms.GroupBox dataForImport;
 		private System.Windows.Forms.OpenFileDialog ofSelectFile;
 

@@ -23,7 +23,7 @@ namespace SyroNix
 		/// <summary>
 		/// Обработчик выбора файла для импорта
 		/// </summary>
-		private void bntSelectFile_Click(object sender, EventArgs e) {
+		private void btnSelectFile_Click(object sender, EventArgs e) {
             ofSelectFile.InitialDirectory = "C:";
             object regVal = CommonUtils.getUserAppDataRegistryValue("FormularImportPath");
             if (regVal != null && System.IO.Directory.Exists(regVal.ToString()))

@@ -51,7 +51,7 @@ namespace SyroNix.Tests
                 FileNameBox(dialog).Text = string.Join(" ", names.Select(n => "\"" + Path.Combine(folder, n) + "\""));
                 dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
             });
-            Ui.Field<SimpleButton>(form, "bntSelectFile").PerformClick();
+            Ui.Field<SimpleButton>(form, "btnSelectFile").PerformClick();
         }
 
         private string[] Protocol()
@@ -126,7 +126,7 @@ namespace SyroNix.Tests
                 Assert.True(borders[8] - borders[7] > 1.5 * (borders[2] - borders[1]), string.Join(",", borders));
                 Application.OpenForms[forms].Close();
 
-                Ui.Field<SimpleButton>(form, "bntSelectFile").PerformClick();
+                Ui.Field<SimpleButton>(form, "btnSelectFile").PerformClick();
                 Assert.Equal(folder, initial);
                 Assert.Equal(0, log.RowCount);
                 Assert.Equal("", Ui.Field<TextEdit>(form, "startTime").Text);
