@@ -54,15 +54,12 @@ namespace SyroNix
             // dropped from the grid.
             if (DialogResult.Yes != MessageBox.Show(@"Сохранить изменения?", "Сохранение", MessageBoxButtons.YesNo))
             {
-                int focusRow = e.RowHandle;
-                RefreshData(focusRow);
+                RefreshData(e.RowHandle);
             }
         }
 
         private void viewAdm_ValidateRow(object sender, ValidateRowEventArgs e)
         {
-            DataRow
-            drAdj = ((DataRowView)e.Row).Row;
         }
 
 
@@ -72,12 +69,11 @@ namespace SyroNix
         /// <param name="FocusedRowHandle">фокус установлен на кодируемую строку</param>
         private void RefreshData(int FocusedRowHandle)
         {
-            int keyFRH = FocusedRowHandle;
             gridAdm.DataSource = DBHelper.GetAdmDistricts();
             // Focus is set after rebinding because the new data source resets it. The row handle
             // is a position, so if the reloaded order differs, focus lands on whichever district
             // now sits there.
-            viewAdm.FocusedRowHandle = keyFRH;
+            viewAdm.FocusedRowHandle = FocusedRowHandle;
         }
 
         private void gridAdm_EmbeddedNavigator_ButtonClick(object sender, NavigatorButtonClickEventArgs e)

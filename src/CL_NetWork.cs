@@ -136,14 +136,14 @@ namespace SyroNix
             // call.
             if (viewNetWork.GetFocusedDataRow() == null)
             {
-                ((DXSubMenuItem)menu).Items[0].Enabled = false;
+                menu.Items[0].Enabled = false;
             }
 
             grNetWork.MenuManager.ShowPopupMenu(menu, grNetWork, e.Point);
 
             if (viewNetWork.GetFocusedDataRow() == null)
             {
-                ((DXSubMenuItem)menu).Items[0].Enabled = true;
+                menu.Items[0].Enabled = true;
             }
         }
 

@@ -127,9 +127,8 @@ namespace SyroNix
             // rebound. This throws away the edit while keeping the same row handle focused.
             if (DialogResult.Yes != MessageBox.Show("Сохранить изменения?", "Сохранение", MessageBoxButtons.YesNo))
             {
-                int handle = e.RowHandle;
                 DBHelper.LoadSoilSubkindADJ();
-                RefreshData(handle);
+                RefreshData(e.RowHandle);
                 return;
             }
             // Only a confirmed edit is written to the database.
@@ -163,12 +162,11 @@ namespace SyroNix
 
         private void RefreshData(int FocusedRowHandle)
         {
-            int handle = FocusedRowHandle;
             DBHelper.LoadSoilSubkindADJ();
             gridAdj.DataSource = DBHelper.GetSoilSubkindADJ();
-            // Binding a new data source resets focus, so the handle saved before the reload is put
-            // back afterwards.
-            viewAdj.FocusedRowHandle = handle;
+            // Binding a new data source resets focus, so the handle passed in is put back
+            // afterwards.
+            viewAdj.FocusedRowHandle = FocusedRowHandle;
         }
 
 

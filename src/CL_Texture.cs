@@ -158,8 +158,7 @@ namespace SyroNix
             if (fillPatternList.SelectedPattern == -1)
             {
                 ShowMessage.ShowOK("Не удалось загрузить образец текстуры №" + Pattern, "Ошибка", MessageBoxIcon.Error);
-                ErrorLog HelpDesk = new ErrorLog();
-                HelpDesk.LogError("50010", "Не удалось загрузить образец текстуры №" + Pattern);
+                new ErrorLog().LogError("50010", "Не удалось загрузить образец текстуры №" + Pattern);
                 return;
             }
 
@@ -196,9 +195,7 @@ namespace SyroNix
 
         private Color GetBackGroundColor()
         {
-            Color result = Color.White;
-            result = colorEditLayer.Color;
-            return result;
+            return colorEditLayer.Color;
         }
 
         private void cmbTexturePatterns_SelectedIndexChanged(object sender, EventArgs e)

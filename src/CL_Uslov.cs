@@ -60,7 +60,7 @@ namespace SyroNix
 				{
 					// No data source getter is passed; DeleteUslov performs the database delete
 					// for the removed row.
-					GridHelper.RemoveGridRow(grUslov, (GridHelper.GetDataSource)null, new GridHelper.DoIt(DBHelper.DeleteUslov));
+					GridHelper.RemoveGridRow(grUslov, null, new GridHelper.DoIt(DBHelper.DeleteUslov));
 
 					// Handled stays false after a confirmed removal so the navigator still runs
 					// its own Remove; a refused confirmation sets it to true to cancel the
@@ -334,7 +334,6 @@ namespace SyroNix
 
 		private void viewgrUslov_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
 		{
-			DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hi = e.HitInfo;
 			// When the grid has rows but none is focused, no menu is shown.
 			if (this.viewgrUslov.DataRowCount != 0 && this.viewgrUslov.FocusedRowHandle < 0)
 				return;
@@ -346,7 +345,7 @@ namespace SyroNix
 
 			// The clicked row's handle is stored for ChangePicture and DeletePicture, which act on
 			// it after the menu closes.
-			_curr_row_hndlr = hi.RowHandle;
+			_curr_row_hndlr = e.HitInfo.RowHandle;
 
 			this.grUslov.MenuManager.ShowPopupMenu(this.menu, this.grUslov, e.Point);
 

@@ -113,7 +113,7 @@ namespace SyroNix
             if (e.MenuType != GridMenuType.Row) return;
             // The row menu is not shown for the new-item row. That row has nothing stored yet that
             // could be deleted by its key.
-            if (((System.Data.DataRowView)((DevExpress.XtraGrid.Views.Grid.GridView)this.viewSandValues).GetFocusedRow()).IsNew) return;
+            if (((System.Data.DataRowView)this.viewSandValues.GetFocusedRow()).IsNew) return;
 
             this.grdSandValues.MenuManager.ShowPopupMenu(rowMenuSandValues, this.grdSandValues, e.Point);
         }
@@ -123,7 +123,7 @@ namespace SyroNix
             if (e.MenuType != GridMenuType.Row) return;
             // The row menu is not shown for the new-item row. That row has nothing stored yet that
             // could be deleted by its key.
-            if (((System.Data.DataRowView)((DevExpress.XtraGrid.Views.Grid.GridView)this.viewNelSoilValues).GetFocusedRow()).IsNew) return;
+            if (((System.Data.DataRowView)this.viewNelSoilValues.GetFocusedRow()).IsNew) return;
 
             this.grdNelSoilValues.MenuManager.ShowPopupMenu(rowMenuNelSoilValues, this.grdNelSoilValues, e.Point);
         }
@@ -133,7 +133,7 @@ namespace SyroNix
             if (e.MenuType != GridMenuType.Row) return;
             // The row menu is not shown for the new-item row. That row has nothing stored yet that
             // could be deleted by its key.
-            if (((System.Data.DataRowView)((DevExpress.XtraGrid.Views.Grid.GridView)this.viewNelSoilDefValues).GetFocusedRow()).IsNew) return;
+            if (((System.Data.DataRowView)this.viewNelSoilDefValues.GetFocusedRow()).IsNew) return;
 
             this.grdNelSoilDefValues.MenuManager.ShowPopupMenu(rowMenuNelSoilDefValues, this.grdNelSoilDefValues, e.Point);
         }

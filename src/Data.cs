@@ -265,10 +265,9 @@ namespace SyroNix
             }
             else if (e.Button.ButtonType == DevExpress.XtraEditors.NavigatorButtonType.EndEdit)
             {
-                GridView view = viewTermins;
                 // Moving focus to the next row ends editing of the current row, which runs
                 // ValidateRow and then RowUpdated.
-                view.FocusedRowHandle = (view.FocusedRowHandle + 1);
+                viewTermins.FocusedRowHandle = (viewTermins.FocusedRowHandle + 1);
                 e.Handled = true;
             }
         }

@@ -31,9 +31,8 @@ namespace SyroNix
                 // it is wrapped in <attrs> to make one parseable document.
                 xd.LoadXml("<attrs>" + xml + "</attrs>");
             }
-            catch (System.Xml.XmlException ex)
+            catch (System.Xml.XmlException)
             {
-                String err = ex.Message;
                 // On malformed XML the grid gets a null source, so the attribute grid shows no
                 // rows instead of an error.
                 return null;
