@@ -113,7 +113,7 @@ namespace SyroNix
                                     CurrentRow.IsCLT_BL_BNull() ? 255 : CurrentRow.CLT_BL_B);
 
             // The lock stops colorEditLayer_EditValueChanged from redrawing while the row's values
-            // load. The preview is then drawn once, on line 113, after both colour and
+            // load. The preview is then drawn once, below, after both colour and
             // transparency are set.
             IsLockColorEdits = true;
             colorEditLayer.Color = BackGroundColor;

@@ -178,7 +178,7 @@ namespace SyroNix
             try { System.Diagnostics.Process.Start(fName); }
             catch (System.ComponentModel.Win32Exception) { ShowMessage.ShowWarning("Не найдено программы для просмотра изображений."); }
         }
-        #region SandValures
+        #region SandValues
 
         //Обновление источника данных SandValues
         private void viewSandValues_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
@@ -231,7 +231,7 @@ namespace SyroNix
         }
         #endregion
 
-        #region NelSoilValures
+        #region NelSoilValues
 
         //Обновление источника данных NelSoilValues
         private void viewNelSoilValues_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
@@ -281,7 +281,7 @@ namespace SyroNix
         }
         #endregion
 
-        #region NelSoilDefValures
+        #region NelSoilDefValues
 
         //Обновление источника данных NelSoilDefValues
         private void viewNelSoilDefValues_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
