@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DRARARO_Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
@@ -126,8 +127,8 @@ namespace SyroNix.Tests
         [Fact]
         public void EmptyOrDuplicateMainValueIsRefusedAndNoDiscardsTheEdit()
         {
-            int id = Ui.AddTerm(10, "name", "Нивелирная");
-            Open(10);
+            int id = Ui.AddTerm((int)Consts.CL_Types.TypeUnivers, "name", "Нивелирная");
+            Open((int)Consts.CL_Types.TypeUnivers);
             Ui.Run(() =>
             {
                 Ui.Answer(DialogResult.Yes);
@@ -149,7 +150,7 @@ namespace SyroNix.Tests
                 termins.SetFocusedRowCellValue("name", "Плановая");
                 termins.UpdateCurrentRow();
                 Assert.Equal("Нивелирная", termins.GetRowCellValue(0, "name"));
-                Assert.Equal("Нивелирная", MainValue(10, id));
+                Assert.Equal("Нивелирная", MainValue((int)Consts.CL_Types.TypeUnivers, id));
                 form.Close();
             });
         }
@@ -160,7 +161,7 @@ namespace SyroNix.Tests
             DBEngine.Execute("ALTER TABLE CL_TERMIN_VALUE ADD CONSTRAINT test_no_forbidden CHECK (VAL <> 'Запрещено')");
             try
             {
-                Open(10);
+                Open((int)Consts.CL_Types.TypeUnivers);
                 Ui.Answer(DialogResult.Yes);
                 Ui.Answer(DialogResult.OK);
                 Ui.Run(() =>
@@ -183,10 +184,10 @@ namespace SyroNix.Tests
         [Fact]
         public void DeletedTermLeavesDatabaseAndGrid()
         {
-            Ui.AddTerm(10, "name", "Первая");
-            int second = Ui.AddTerm(10, "name", "Вторая");
-            Ui.AddTerm(10, "name", "Третья");
-            Open(10);
+            Ui.AddTerm((int)Consts.CL_Types.TypeUnivers, "name", "Первая");
+            int second = Ui.AddTerm((int)Consts.CL_Types.TypeUnivers, "name", "Вторая");
+            Ui.AddTerm((int)Consts.CL_Types.TypeUnivers, "name", "Третья");
+            Open((int)Consts.CL_Types.TypeUnivers);
             Ui.WatchMenu(Ui.Field<object>(form, "rowMenu"));
             Ui.Run(() =>
             {
@@ -210,13 +211,13 @@ namespace SyroNix.Tests
         [Fact]
         public void ReplacedTermIsReferencedNoMoreAndDeletedWhenAsked()
         {
-            int old = Ui.AddTerm(10, "name", "Старая");
-            int target = Ui.AddTerm(10, "name", "Новая");
-            int kept = Ui.AddTerm(10, "name", "Оставить");
+            int old = Ui.AddTerm((int)Consts.CL_Types.TypeUnivers, "name", "Старая");
+            int target = Ui.AddTerm((int)Consts.CL_Types.TypeUnivers, "name", "Новая");
+            int kept = Ui.AddTerm((int)Consts.CL_Types.TypeUnivers, "name", "Оставить");
             DBEngine.Execute("INSERT INTO CL_NETWORK (GN_NAME, GN_TYPE, CL_CS_ID) VALUES ('Сеть', @p0, 1)", old);
             DBEngine.Execute("INSERT INTO CL_USLOV (CL_USL_ID, MARK_TYPE, CENTER_TYPE) VALUES (1, 1, 1)");
-            int center = Ui.AddTerm(15, "name_center", "Центр", "type_center", old.ToString());
-            Open(10);
+            int center = Ui.AddTerm((int)Consts.CL_Types.CENTER_TYPE, "name_center", "Центр", "type_center", old.ToString());
+            Open((int)Consts.CL_Types.TypeUnivers);
             Ui.WatchMenu(Ui.Field<object>(form, "rowMenu"));
             string[] listed = null;
             string title = null;
@@ -280,8 +281,8 @@ namespace SyroNix.Tests
         public void PrintPreviewShowsTheTermsOnAsManyPagesAsTheyNeed()
         {
             for (int i = 0; i < 80; i++)
-                Ui.AddTerm(10, "name", "Нивелирная " + i);
-            Open(10);
+                Ui.AddTerm((int)Consts.CL_Types.TypeUnivers, "name", "Нивелирная " + i);
+            Open((int)Consts.CL_Types.TypeUnivers);
             Ui.Run(() =>
             {
                 int before = Application.OpenForms.Count;

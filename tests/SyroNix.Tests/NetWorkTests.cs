@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DRARARO_Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -20,10 +21,10 @@ namespace SyroNix.Tests
         public NetWorkTests()
         {
             Ui.Reset();
-            type = Ui.AddTerm(10, "name", "Плановая");
-            kind = Ui.AddTerm(11, "name", "Государственная");
+            type = Ui.AddTerm((int)Consts.CL_Types.TypeUnivers, "name", "Плановая");
+            kind = Ui.AddTerm((int)Consts.CL_Types.TypeGS, "name", "Государственная");
             rank = Ui.AddTerm(12, "name_center", "2 разряд", "type_center", type.ToString());
-            heights = Ui.AddTerm(13, "name", "Балтийская");
+            heights = Ui.AddTerm((int)Consts.CL_Types.TypeHP, "name", "Балтийская");
         }
 
         private void AddNetwork(string name)

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DRARARO_Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
@@ -21,11 +22,11 @@ namespace SyroNix.Tests
         public UslovTests()
         {
             Ui.Reset();
-            network = Ui.AddTerm(10, "name", "Государственная");
-            pyramid = Ui.AddTerm(14, "name_center", "Пирамида", "type_center", network.ToString());
-            signal = Ui.AddTerm(14, "name_center", "Сигнал", "type_center", network.ToString());
-            ground = Ui.AddTerm(15, "name_center", "Грунтовый", "type_center", network.ToString());
-            monolith = Ui.AddTerm(15, "name_center", "Монолит", "type_center", network.ToString());
+            network = Ui.AddTerm((int)Consts.CL_Types.GN_TYPE, "name", "Государственная");
+            pyramid = Ui.AddTerm((int)Consts.CL_Types.MARK_TYPE_NAME, "name_center", "Пирамида", "type_center", network.ToString());
+            signal = Ui.AddTerm((int)Consts.CL_Types.MARK_TYPE_NAME, "name_center", "Сигнал", "type_center", network.ToString());
+            ground = Ui.AddTerm((int)Consts.CL_Types.CENTER_TYPE, "name_center", "Грунтовый", "type_center", network.ToString());
+            monolith = Ui.AddTerm((int)Consts.CL_Types.CENTER_TYPE, "name_center", "Монолит", "type_center", network.ToString());
         }
 
         private void AddSign(int id, int markType, int centerType, string name, string symbol = "Symbol (65,0,12,\"DRARAROGeoBase\",0,0)")
