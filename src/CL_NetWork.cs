@@ -50,13 +50,13 @@ namespace SyroNix
             DataRow row = ((DataRowView)e.Row).Row;
             if (row == null) return;
 
-            bool append = true;
-            // A negative handle means the row is not yet a data row, so append is false; any
+            bool exists = true;
+            // A negative handle means the row is not yet a data row, so exists is false; any
             // handle of zero or more passes true. SaveNetWork returns the id as a string, and it
             // is written back so the row matches its database record.
-            if (e.RowHandle < 0) append = false;
+            if (e.RowHandle < 0) exists = false;
 
-            string id = DBHelper.SaveNetWork(row, append);
+            string id = DBHelper.SaveNetWork(row, exists);
             row["ID"] = Convert.ToInt32(id);
         }
 

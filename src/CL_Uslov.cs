@@ -23,7 +23,7 @@ namespace SyroNix
 		private RepositoryItemImageComboBox repComboBox_GN_TYPE;
 		private GridViewMenu menu;
 		private int _usl_id;
-		private int _curr_row_hndlr;
+		private int _curr_row_handle;
 		/// <summary>
 		/// On a 64-bit OS this returns the x86 Program Files folder, where the symbol directory is
 		/// expected.
@@ -94,7 +94,7 @@ namespace SyroNix
 			if (row == null) return;
 
 			string id;
-			bool isnewitm = true;
+			bool exists = true;
 
 			// A negative row handle means the new-item row. Its real ID is taken as the current
 			// table maximum plus one, e.g. a maximum of 41 gives 42, and the temporary negative ID
@@ -104,7 +104,7 @@ namespace SyroNix
 				id = (Max_CL_USL_ID() + 1).ToString();
 				// Flips the flag to false, so SaveUslov receives false for a new row and true for
 				// an existing one.
-				isnewitm = !isnewitm;
+				exists = !exists;
 
 				row["STATUS"] = "A";
 				row["CL_USL_ID"] = Convert.ToInt32(id);
@@ -112,7 +112,7 @@ namespace SyroNix
 			else
 				id = row["CL_USL_ID"].ToString();
 
-			id = DBHelper.SaveUslov(id, row, isnewitm);
+			id = DBHelper.SaveUslov(id, row, exists);
 
 			LocateFocusRowByID(grUslov, Convert.ToInt32(row["CL_USL_ID"]));
 		}
@@ -322,14 +322,14 @@ namespace SyroNix
 		private void ChangePicture_Click(object sender, EventArgs e)
 		{
 			viewgrUslov.Columns["ImageMark"].OptionsEditForm.BeginUpdate();
-			NewImage(_curr_row_hndlr);
+			NewImage(_curr_row_handle);
 			viewgrUslov.Columns["ImageMark"].OptionsEditForm.EndUpdate();
 		}
 
 		private void DeletePicture_Click(object sender, EventArgs e)
 		{
-			viewgrUslov.SetRowCellValue(_curr_row_hndlr, NAME, "");
-			viewgrUslov.SetRowCellValue(_curr_row_hndlr, ImageMark, "");
+			viewgrUslov.SetRowCellValue(_curr_row_handle, NAME, "");
+			viewgrUslov.SetRowCellValue(_curr_row_handle, ImageMark, "");
 		}
 
 		private void viewgrUslov_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
@@ -345,7 +345,7 @@ namespace SyroNix
 
 			// The clicked row's handle is stored for ChangePicture and DeletePicture, which act on
 			// it after the menu closes.
-			_curr_row_hndlr = e.HitInfo.RowHandle;
+			_curr_row_handle = e.HitInfo.RowHandle;
 
 			this.grUslov.MenuManager.ShowPopupMenu(this.menu, this.grUslov, e.Point);
 
@@ -365,7 +365,7 @@ namespace SyroNix
 			this.menu.HidePopup();
 		}
 
-		private void NewImage(int row_hndlr)
+		private void NewImage(int row_handle)
 		{
 			openFileDialog1.Filter = "Bmp files (*.bmp)|*.bmp";
 			openFileDialog1.Title = "Выбор условного знака";
@@ -388,7 +388,7 @@ namespace SyroNix
 						+ this.pathImage + "\r\nУсловный знак не отобразится.\r\nОтменить выбор условного знака?"
 						, openFileDialog1.Title))
 					{
-						NewImage(row_hndlr);
+						NewImage(row_handle);
 						return;
 					}
 				}
@@ -396,8 +396,8 @@ namespace SyroNix
 				{
 					// The bare file name is stored in both NAME and ImageMark, and images are
 					// later resolved relative to pathImage.
-					this.viewgrUslov.SetRowCellValue(row_hndlr, NAME, filename);
-					this.viewgrUslov.SetRowCellValue(row_hndlr, ImageMark, filename);
+					this.viewgrUslov.SetRowCellValue(row_handle, NAME, filename);
+					this.viewgrUslov.SetRowCellValue(row_handle, ImageMark, filename);
 				}
 			}
 		}
