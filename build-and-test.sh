@@ -16,7 +16,9 @@ fi
 pg_lsclusters -h | grep -q '^15 *test ' || pg_createcluster 15 test --port 5433 >/dev/null
 for cluster in main:5432 test:5433; do
     name=${cluster%:*} port=${cluster#*:}
-    pg_ctlcluster 15 "$name" start 2>/dev/null || pg_ctlcluster 15 "$name" status >/dev/null
+    # A server stopped unclean leaves its socket lock behind; its pid may now be another process's.
+    pg_ctlcluster 15 "$name" start 2>/dev/null || pg_ctlcluster 15 "$name" status >/dev/null ||
+        { rm -f "/var/run/postgresql/.s.PGSQL.$port.lock"; pg_ctlcluster 15 "$name" start; }
     sql() { su postgres -c "psql -p $port -tAc \"$1\""; }
     [ "$(sql "SELECT 1 FROM pg_roles WHERE rolname = 'syronix'")" = 1 ] || sql "CREATE ROLE syronix LOGIN PASSWORD 'syronix'"
     [ "$(sql "SELECT 1 FROM pg_database WHERE datname = 'drararo_topo_plans'")" = 1 ] || su postgres -c "createdb -p $port -O syronix drararo_topo_plans"
